@@ -1,0 +1,146 @@
+using System;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Tsunami_damage_predictive_tool.MainData;
+
+namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+{
+	class Sorver1
+	{
+		public delegate void end_();
+		public event end_ End = null;
+		readonly string SORVERNAME = "Solver1";
+		ManagementData_ md;
+		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
+
+		public ErrorMessage SorverStart(ManagementData_ md)
+		{
+			ErrorMessage eM;
+			eM = md.CreateSorverFile(path, 0);
+			if (eM == null)
+			{
+				eM = StartSorver(md);
+			}
+			return eM;
+		}
+		#region 計算
+
+		/// <summary>
+		///一時作業フォルダ内のソルバを実行する。
+		/// </summary>
+		/// <param name="md">プロジェクトデータ</param>
+		/// <returns>エラーの際のエラーメッセージ</returns>
+		ErrorMessage StartSorver(ManagementData_ md)
+		{
+			this.md = md;
+			BackgroundWorker backgroundWorker = new BackgroundWorker();
+
+			//イベントハンドラの追加
+			backgroundWorker.DoWork += new DoWorkEventHandler(bw_DoWork);
+			backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+
+			//進捗状況報告の機能のオプション
+			backgroundWorker.WorkerReportsProgress = true;
+			backgroundWorker.RunWorkerAsync();
+			backgroundWorker.Dispose();
+			return null;
+		}
+
+
+		private void bw_DoWork(object sender, DoWorkEventArgs e)
+		{
+			//インスタンスの生成
+			ProcessStartInfo startInfo = new ProcessStartInfo();
+			//フォルダの名前
+			startInfo.WorkingDirectory = StringList.TEMPWORKFORDER;
+			//起動するアプリケーション
+			startInfo.FileName = "cmd.exe";
+			//起動時の引数
+			startInfo.Arguments = "/c " + SORVERNAME + ".exe";
+			//リダイレクト
+			startInfo.RedirectStandardOutput = false;
+			//エラーストリームのリダイレクト
+			startInfo.RedirectStandardError = true;
+			//コンソール画面を開かない
+			startInfo.CreateNoWindow = true;
+			//OSシェルを使用するかどうか
+			startInfo.UseShellExecute = false;
+			//インスタンス
+			Process process = new Process();
+			process.StartInfo = startInfo;
+			//プロセス実行開始
+			process.Start();
+			string stdInput;
+			bool isDummy = false;
+			if (!isDummy)
+			{
+				while (!process.HasExited)
+				{
+					System.Threading.Thread.Sleep(10);
+				}
+				//エラーメッセージ
+				stdInput = process.StandardError.ReadToEnd();
+
+				process.Close();
+				process.Dispose();
+				e.Result = "";
+				//エラーメッセージを受け取る。
+				//フリーズする事あり。
+				if (stdInput != "")
+				{
+					//計算異常終了
+					//エラーの受け渡し
+					e.Result = stdInput;
+				}
+			}
+			else
+			{
+				process.Close();
+				process.Dispose();
+				e.Result = "ソルバの起動に失敗しました。";
+			}
+
+		}
+
+		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			string mes = e.Result.ToString();
+			if (mes == "")
+			{
+				ErrorMessage eM = md.AddData(path);
+				if (eM != null)
+				{
+					MessageBox.Show(eM.message);
+				}
+			}
+			else
+			{
+				MessageBox.Show("計算が異常終了しました。\r\n" + mes, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			if (End != null)
+			{
+				End();
+			}
+
+		}
+
+		public bool KillSorver()
+		{
+			bool ret = false;
+
+			Process[] ps = Process.GetProcessesByName(SORVERNAME);
+			for (var i = 0; i < ps.Length; i++)
+			{
+#if DEBUG
+				System.Console.WriteLine("process is killed:" + ps[i].ToString());
+#endif
+				ps[i].Kill();
+				ret = true;
+			}
+			return ret;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,190 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Tsunami_damage_predictive_tool.MainData;
+
+namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+{
+	class Sorver2
+	{
+		public delegate void end_();
+		public event end_ End = null;
+		public ErrorMessage SorverStart(ManagementData_ md)
+		{
+			ErrorMessage eM;
+			eM = md.CreateSorverFile(path, 1);
+			if (eM == null)
+			{
+				eM = StartSorver();
+			}
+			return eM;
+		}
+
+		/// <summary>
+		/// ソルバ用の入力ファイルを作成する。
+		/// </summary>
+		/// <param name="md">プロジェクトデータ</param>
+		/// <param name="path">出力先</param>
+		/// <returns>エラーの際のエラーメッセージ</returns>
+		private ErrorMessage CreateSorverFile(ManagementData_ md, string path)
+		{
+			StreamWriter sw = null;
+			try
+			{
+				sw = new StreamWriter(path, false, Encoding.GetEncoding("shift-jis"));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.FireFightingHeadquartersName));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.PlaceOfBusinessName));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.TankNumber));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.PermissionCapacity));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.TankInsideDiameter));
+				if (md.GetValue(ManagementData.Namekey.TankPrudenceInput).Equals(true))
+				{
+					sw.WriteLine(md.GetValue(ManagementData.Namekey.TankPrudence));
+				}
+				else if (md.GetValue(ManagementData.Namekey.TankUnKnown).Equals(true))
+				{
+					double diameter = (double)md.GetValue(ManagementData.Namekey.TankInsideDiameter);
+					sw.WriteLine(1.4 * diameter * diameter + 52 * diameter);
+				}
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.TheRealLiquiorRatioPileOfAContent));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.QuantiryToBeStored));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.TsunamiFlood));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.TsunamiFlowVelocity));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.AccelerationDueToGravity));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.SeaWaterSpecificGravity));
+				sw.WriteLine(md.GetValue(ManagementData.Namekey.CoefficientOfFriction));
+			}
+			catch (Exception ex)
+			{
+				return new ErrorMessage(ErrorMessage.MType.Error, path + "に書き込みができませんでした。\n" + ex);
+			}
+			if (sw != null)
+			{
+				sw.Close();
+			}
+			return null;
+		}
+
+		#region 計算
+
+		/// <summary>
+		///一時作業フォルダ内のソルバを実行する。
+		/// </summary>
+		/// <returns>エラーの際のエラーメッセージ</returns>
+		ErrorMessage StartSorver()
+		{
+			BackgroundWorker backgroundWorker = new BackgroundWorker();
+
+			//イベントハンドラの追加
+			backgroundWorker.DoWork += new DoWorkEventHandler(bw_DoWork);
+			backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+
+			//進捗状況報告の機能のオプション
+			backgroundWorker.WorkerReportsProgress = true;
+			backgroundWorker.RunWorkerAsync();
+			backgroundWorker.Dispose();
+			return null;
+		}
+
+
+		private void bw_DoWork(object sender, DoWorkEventArgs e)
+		{
+			//インスタンスの生成
+			ProcessStartInfo startInfo = new ProcessStartInfo();
+			//フォルダの名前
+			startInfo.WorkingDirectory = StringList.TEMPWORKFORDER;
+			//起動するアプリケーション
+			startInfo.FileName = "cmd.exe";
+			//起動時の引数
+			startInfo.Arguments = "/c " + SORVERNAME + ".exe";
+			//リダイレクト
+			startInfo.RedirectStandardOutput = false;
+			//エラーストリームのリダイレクト
+			startInfo.RedirectStandardError = true;
+			//コンソール画面を開かない
+			startInfo.CreateNoWindow = true;
+			//OSシェルを使用するかどうか
+			startInfo.UseShellExecute = false;
+			//インスタンス
+			Process process = new Process();
+			process.StartInfo = startInfo;
+			//プロセス実行開始
+			process.Start();
+			string stdInput;
+			bool isDummy = false;
+			if (!isDummy)
+			{
+				while (!process.HasExited)
+				{
+					System.Threading.Thread.Sleep(10);
+				}
+				//エラーメッセージ
+				stdInput = process.StandardError.ReadToEnd();
+
+				process.Close();
+				process.Dispose();
+				e.Result = "";
+				//エラーメッセージを受け取る。
+				//フリーズする事あり。
+				if (stdInput != "")
+				{
+					//計算異常終了
+					//エラーの受け渡し
+					e.Result = stdInput;
+				}
+			}
+			else
+			{
+				process.Close();
+				process.Dispose();
+				e.Result = "ソルバの起動に失敗しました。";
+			}
+
+		}
+
+		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			string mes = e.Result.ToString();
+			if (mes == "")
+			{
+				if (End != null)
+				{
+					End();
+				}
+			}
+			else
+			{
+				MessageBox.Show("計算が異常終了しました。\r\n" + mes, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+
+		}
+		/// <summary>
+		/// 実行中のソルバを強制終了する。
+		/// </summary>
+		/// <returns>プロセス実行の成否</returns>
+		public bool KillSorver()
+		{
+			bool ret = false;
+
+			Process[] ps = Process.GetProcessesByName(SORVERNAME);
+			for (var i = 0; i < ps.Length; i++)
+			{
+#if DEBUG
+				System.Console.WriteLine("process is killed:" + ps[i].ToString());
+#endif
+				ps[i].Kill();
+				ret = true;
+			}
+
+			return ret;
+
+		}
+
+		#endregion
+		readonly string SORVERNAME = "Solver2";
+		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME +"."+ StringList.FILENAME_EXTENSION});
+	}
+}
