@@ -108,7 +108,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         {
             // Own weight is only an active input when the tank-prudence flag in the management
             // data is exactly boxed true; any other value, including null, leaves it inactive.
-            if (this.ManagementData.GetValue(MainData.ManagementData.Namekey.TankPrudenceInput).Equals(true)) { return true; }
+            if (this.ManagementData.GetValue(Tsunami_damage_predictive_tool.MainData.ManagementData.Namekey.TankPrudenceInput).Equals(true)) { return true; }
 
             return false;
         }
@@ -119,7 +119,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
             // The greater-than-zero rule applies only while own weight is an active input, so a
             // stored 0.0 passes when the flag is off.
-            if (this.ManagementData.GetValue(MainData.ManagementData.Namekey.TankPrudenceInput).Equals(true))
+            if (this.ManagementData.GetValue(Tsunami_damage_predictive_tool.MainData.ManagementData.Namekey.TankPrudenceInput).Equals(true))
             {
                 double check = (double)value;
                 if (check <= 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0より大きく設定してください。");
@@ -152,6 +152,288 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
             ErrorMessage e = null;
 
             return e;
+        }
+    }
+
+    class FFHN : Item
+    {
+        public override string Caption { get { return "消防本部名"; } }
+
+        string value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+
+        public override Type Type { get { return typeof(string); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return string.Empty; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            if (((string)value).IndexOf(',') >= 0)
+            {
+                e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "には、次の文字は使えません： ,");
+            }
+
+            return e;
+        }
+    }
+
+    class PC : Item
+    {
+        public override string Caption { get { return "許可容量"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return false; } }
+
+        public override Object DefalutValue { get { return 0.0; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            double check = (double)value;
+            if (check <= 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0より大きく設定してください。");
+
+            return e;
+        }
+    }
+
+    class TRLRPOC : Item
+    {
+        public override string Caption { get { return "内容物の真液比重"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return false; } }
+
+        public override Object DefalutValue { get { return 0.0; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            double check = (double)value;
+            if (check <= 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0より大きく設定してください。");
+
+            return e;
+        }
+    }
+
+    class QTBS : Item
+    {
+        public override string Caption { get { return "貯蔵量"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return false; } }
+
+        public override Object DefalutValue { get { return 0.0; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            double check = (double)value;
+            if (check < 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0以上に設定してください。");
+
+            return e;
+        }
+    }
+
+    class TF : Item
+    {
+        public override string Caption { get { return "津波浸水深"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return false; } }
+
+        public override Object DefalutValue { get { return 0.0; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            double check = (double)value;
+            if (check <= 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0より大きく設定してください。");
+
+            return e;
+        }
+    }
+
+    class TFV : Item
+    {
+        public override string Caption { get { return "津波流速"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return false; } }
+
+        public override Object DefalutValue { get { return 0.0; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            double check = (double)value;
+            if (check < 0) e = new ErrorMessage(ErrorMessage.MType.Error, Caption + "の値を0以上に設定してください。");
+
+            return e;
+        }
+    }
+
+    class ADTG : Item
+    {
+        public override string Caption { get { return "重力加速度"; } }
+
+        double value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+
+        public override Type Type { get { return typeof(double); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return 9.8; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            ErrorMessage e = null;
+
+            return e;
+        }
+    }
+
+    class THF : Item
+    {
+        public override string Caption { get { return "津波の波力"; } }
+
+        string value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+
+        public override Type Type { get { return typeof(string); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return string.Empty; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            return null;
+        }
+    }
+
+    class TPP : Item
+    {
+        public override string Caption { get { return "津波の浮力"; } }
+
+        string value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+
+        public override Type Type { get { return typeof(string); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return string.Empty; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            return null;
+        }
+    }
+
+    class SSR : Item
+    {
+        public override string Caption { get { return "滑動安全率"; } }
+
+        string value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+
+        public override Type Type { get { return typeof(string); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return string.Empty; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// 見出しをコンストラクタで受け取る計算結果のセル
+    /// </summary>
+    class Temple<T> : Item
+    {
+        private readonly string caption_;
+        public Temple(string caption) { caption_ = caption; }
+
+        public override string Caption { get { return caption_; } }
+
+        T value_;
+        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (T)value; } }
+
+        public override Type Type { get { return typeof(T); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return string.Empty; } }
+        public override String DefalutText { get { return DefalutValue.ToString(); } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// プログラムのバージョン。値は文字列から T (Version) を組み立てて返す。
+    /// </summary>
+    class Vers<T> : Item
+    {
+        public override string Caption { get { return "バージョン"; } }
+
+        public override Object Value { get { if (String.IsNullOrEmpty(Text)) return DefalutValue; else return Activator.CreateInstance(typeof(T), Text); } protected set { } }
+
+        public override Type Type { get { return typeof(T); } }
+
+        public override bool IsOkBrank { get { return true; } }
+
+        public override Object DefalutValue { get { return null; } }
+        public override String DefalutText { get { return string.Empty; } }
+
+        protected override ErrorMessage Check(Object value)
+        {
+            return null;
         }
     }
 }
