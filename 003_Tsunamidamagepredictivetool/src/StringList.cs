@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace Tsunami_damage_predictive_tool
 {
 	/// <summary>
@@ -5,8 +7,8 @@ namespace Tsunami_damage_predictive_tool
 	/// </summary>
 	public static class StringList
 	{
-		//作業フォルダ（ソルバの実行と受け渡しファイルの置き場所）: 実行ファイルのフォルダ
-		public static readonly string TEMPWORKFORDER = SettingData.Sorver.FileTool.WorkingDir;
+		//作業フォルダ（ソルバの実行と受け渡しファイルの置き場所）: このプログラムのフォルダ
+		public static readonly string TEMPWORKFORDER = Path.GetDirectoryName(typeof(StringList).Assembly.Location);
 		//起動時に読み込み、終了時に保存するデータファイル
 		public static readonly string DEFALUTFILE = SettingData.Sorver.FileTool.getFolderAndFile(TEMPWORKFORDER, "default.xml");
 		//ソルバとの受け渡しファイル
