@@ -67,12 +67,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class DataPoint
 	{
 		public double XValue { get; private set; }
-		public double YValue { get; private set; }
+		public double[] YValues { get; private set; }
 
 		public void SetValueXY(double x, double y)
 		{
 			XValue = x;
-			YValue = y;
+			YValues = new double[] { y };
 		}
 	}
 
@@ -159,7 +159,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 				return;
 			}
 			double[] xs = Series.SelectMany(s => s.Points).Select(p => p.XValue).ToArray();
-			double[] ys = Series.SelectMany(s => s.Points).Select(p => p.YValue).ToArray();
+			double[] ys = Series.SelectMany(s => s.Points).Select(p => p.YValues[0]).ToArray();
 			double xMin = Lower(ax, xs), xMax = Upper(ax, xs, xMin);
 			double yMin = Lower(ay, ys), yMax = Upper(ay, ys, yMin);
 			Func<double, float> px = x => plot.Left + (float)((x - xMin) / (xMax - xMin)) * plot.Width;
@@ -194,7 +194,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			g.SetClip(plot);
 			foreach (Series s in Series)
 			{
-				PointF[] points = s.Points.Select(p => new PointF(px(p.XValue), py(p.YValue))).ToArray();
+				PointF[] points = s.Points.Select(p => new PointF(px(p.XValue), py(p.YValues[0]))).ToArray();
 				using (Pen pen = new Pen(s.Color, 2))
 				{
 					if (points.Length > 1) g.DrawLines(pen, points);
