@@ -1,6 +1,8 @@
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool;
+using Tsunami_damage_predictive_tool.MainData;
 using Xunit;
+using Namekey = Tsunami_damage_predictive_tool.MainData.ManagementData.Namekey;
 
 namespace Tests
 {
@@ -57,6 +59,23 @@ namespace Tests
 			Assert.Contains("津波浸水深の入力欄が空白です。", string.Concat(Ui.Answer(() => Ui.Click(form, "buttonExecution"))));
 			Assert.True(Ui.Find<Button>(form, "buttonExecution").Enabled);
 			Assert.False(Ui.Find<Control>(form, "showCalculationResult1").Visible);
+			form.Close();
+		}
+	
+		[Fact]
+		public void Calculate_WhenTheSolverFails_SaysWhy()
+		{
+			//自重の入力も自重不明も選ばれていないデータ: 自重の行がなく、ソルバは行数の不足で止まる
+			ManagementData md = new ManagementData();
+			md.SetText(Namekey.TankPrudenceInput, "False");
+			md.Save(StringList.DEFALUTFILE);
+			Form1 form = Ui.Start(false);
+			Ui.EnterExample(form);
+			Button execution = Ui.Find<Button>(form, "buttonExecution");
+			string messages = string.Concat(Ui.Answer(() => { execution.PerformClick(); Ui.WaitFor(() => execution.Enabled); }));
+			Assert.Contains("計算が異常終了しました。", messages);
+			Assert.Contains("13行に足りません", messages);
+			Assert.Equal("", Ui.Find<Label>(form, "labelFloatingSafetyRatioValue").Text);
 			form.Close();
 		}
 	}

@@ -385,7 +385,7 @@ namespace Tsunami_damage_predictive_tool.MainData
                 }
 
                 //初期化
-                mt.ChangeFlag = false;
+                ChangeFlag = false;
                 return true;
             }
             catch

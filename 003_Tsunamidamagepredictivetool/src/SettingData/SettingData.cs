@@ -112,14 +112,22 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		}
 
 		/// <summary>
-		/// 全ての入力欄のエラーと出力側を、読み込んだ内容に合わせる
+		/// 全ての入力欄のエラーを示す（モデルから書き換えた後に）
 		/// </summary>
-		private void ShowAll()
+		private void ShowErrors()
 		{
 			foreach (KeyValuePair<Namekey, TextBox> pair in textBoxes)
 			{
 				ShowError(pair.Key, md.SetText(pair.Key, pair.Value.Text));
 			}
+		}
+
+		/// <summary>
+		/// 入力欄と出力側を、新規作成・読み込みした内容に合わせる（Form1.init と同じ）
+		/// </summary>
+		private void ShowAll()
+		{
+			ShowErrors();
 			ManagementData_ clorn = md.Clorn();
 			form1.SetOutputData(clorn);
 			form1.SetFream(clorn.Status == 1 ? Form1.FreamType.big : Form1.FreamType.small);
@@ -127,10 +135,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 
 		private void SettingData_Load(object sender, EventArgs e)
 		{
-			foreach (KeyValuePair<Namekey, TextBox> pair in textBoxes)
-			{
-				ShowError(pair.Key, md.SetText(pair.Key, pair.Value.Text));
-			}
+			ShowErrors();
 		}
 
 		private void buttonNew_Click(object sender, EventArgs e)

@@ -27,9 +27,9 @@ namespace Tsunami_damage_predictive_tool.SettingData
 			InitializeComponent();
 			for (int i = 0; i < RESULTS.Length; i++)
 			{
-				Point p = new Point(6 + i / 3 * 230, 6 + i % 3 * 24);
-				captions[RESULTS[i]] = AddLabel("label" + RESULTS[i], p, new Size(172, 20), ContentAlignment.MiddleLeft);
-				values[RESULTS[i]] = AddLabel("label" + RESULTS[i] + "Value", new Point(p.X + 172, p.Y), new Size(54, 20), ContentAlignment.MiddleRight);
+				Point p = new Point(4 + i / 3 * 232, 6 + i % 3 * 24);
+				captions[RESULTS[i]] = AddLabel("label" + RESULTS[i], p, new Size(168, 20), ContentAlignment.MiddleLeft);
+				values[RESULTS[i]] = AddLabel("label" + RESULTS[i] + "Value", new Point(p.X + 168, p.Y), new Size(58, 20), ContentAlignment.MiddleRight);
 			}
 		}
 
