@@ -90,6 +90,19 @@ namespace Tests
 			grid.Clorn()[0, 2] = "c";
 			Assert.Equal("w", grid[1, 1]);
 			Assert.Equal("c", grid[0, 2]);
+
+			//窓を通した書き込みは窓の大きさを変えず、元より広い窓では列を足して書く
+			Data2D<string> window = grid[1, 1, 2, 2];
+			window[1, 1] = "v";
+			Assert.Equal(2, window.ColumnCount);
+			Assert.Equal(2, window.RowCount);
+			Assert.Equal("v", grid[2, 2]);
+			Data2D<string> wide = grid[1, 0, 4, 3];
+			Assert.Null(wide[3, 0]);
+			wide[3, 1] = "x";
+			Assert.Equal(4, wide.ColumnCount);
+			Assert.Equal("x", wide[3, 1]);
+			Assert.Null(wide[2, 1]);
 		}
 
 		[Fact]

@@ -37,9 +37,9 @@ namespace Data2D
 				if (0 <= RowIndex && RowIndex < RowCount && 0 <= ColumnIndex && ColumnIndex < ColumnCount) {
 					RowIndex += RowOffset;
 					ColumnIndex += ColumnOffset;
-					var d = data_[ColumnIndex];
-					// Columns can be shorter than RowCount; cells past a column's end read as
-					// default(T).
+					var d = ColumnIndex < data_.Count ? data_[ColumnIndex] : DUMMYDATA;
+					// Columns can be shorter than RowCount, and a view can be wider than the stored
+					// columns; cells past a column's end read as default(T).
 					if (RowIndex < d.Length) {
 						return d[RowIndex];
 					} else {
@@ -56,11 +56,10 @@ namespace Data2D
 				RowIndex += RowOffset;
 				ColumnIndex += ColumnOffset;
 				if (0 <= RowIndex && 0 <= ColumnIndex) {
-					// Writing past the last column appends placeholder columns until the index
-					// exists.
-					while (ColumnCount <= ColumnIndex) {
+					// Writing past the last stored column appends placeholder columns until the
+					// index exists.
+					while (data_.Count <= ColumnIndex) {
 						data_.Add(DUMMYDATA);
-						ColumnCount++;
 					}
 					var d = data_[ColumnIndex];
 					if (RowIndex < d.Length) {
@@ -73,9 +72,9 @@ namespace Data2D
 						d.CopyTo(nd, 0);
 						nd[RowIndex] = value;
 					}
-					// A view's RowCount can grow here, but its ColumnCount only grows through the
-					// loop above.
-					if (RowCount <= RowIndex) { RowCount = RowIndex + 1; }
+					// The view's counts grow to hold the written cell, measured without the offsets.
+					if (ColumnCount <= ColumnIndex - ColumnOffset) { ColumnCount = ColumnIndex - ColumnOffset + 1; }
+					if (RowCount <= RowIndex - RowOffset) { RowCount = RowIndex - RowOffset + 1; }
 				} else {
 					throw new ArgumentOutOfRangeException(
 					   "[" + RowIndex + "(+" + RowOffset + "," + ColumnIndex + "(+" + ColumnOffset + "]");
