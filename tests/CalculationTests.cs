@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool;
 using Tsunami_damage_predictive_tool.MainData;
@@ -76,6 +77,19 @@ namespace Tests
 			Assert.Contains("計算が異常終了しました。", messages);
 			Assert.Contains("13行に足りません", messages);
 			Assert.Equal("", Ui.Find<Label>(form, "labelFloatingSafetyRatioValue").Text);
+
+			//cmd.exe が見つからず、ソルバを起動できない
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", "");
+			try
+			{
+				messages = string.Concat(Ui.Answer(() => { execution.PerformClick(); Ui.WaitFor(() => execution.Enabled); }));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			Assert.Contains("計算が異常終了しました。", messages);
 			form.Close();
 		}
 	}

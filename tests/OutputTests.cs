@@ -58,6 +58,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Chart_WhenItsFileCannotBeWrittenOrTheSolverStarted_SaysWhy()
+		{
+			Form1 form = Calculated();
+			//受け渡しファイルが開かれていて書けない
+			string file = Path.Combine(StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION);
+			using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				Assert.Contains("に書き込みができませんでした。", string.Concat(Ui.Answer(() => Ui.Click(form, "buttonChart"))));
+			}
+
+			//cmd.exe が見つからず、ソルバを起動できない
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", "");
+			try
+			{
+				Ui.Answer(() => { Ui.Click(form, "buttonChart"); Ui.WaitFor(() => Ui.Answered.Count > 0); });
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			Assert.StartsWith("計算が異常終了しました。", Ui.Answered[0]);
+			form.Close();
+		}
+
+		[Fact]
 		public void ResultFile_WritesTheReport_OrNothingWhenCancelled()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "tdpt_report.txt");

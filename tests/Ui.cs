@@ -101,12 +101,17 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Answer が閉じたメッセージボックスの文 (action の中で待つために)
+		/// </summary>
+		public static List<string> Answered;
+
+		/// <summary>
 		/// action の間に開くダイアログに答え (ファイルの選択は accept で OK か キャンセル)、
 		/// メッセージボックスの文を返す。
 		/// </summary>
 		public static List<string> Answer(Action action, bool accept = true)
 		{
-			List<string> messages = new List<string>();
+			List<string> messages = Answered = new List<string>();
 			Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>

@@ -75,18 +75,17 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 			bool isDummy = false;
 			if (!isDummy)
 			{
+				//エラーメッセージ（終了を待つ前に読み切り、ソルバが書き込みで止まらないようにする）
+				stdInput = process.StandardError.ReadToEnd();
 				while (!process.HasExited)
 				{
 					System.Threading.Thread.Sleep(10);
 				}
-				//エラーメッセージ
-				stdInput = process.StandardError.ReadToEnd();
 
 				process.Close();
 				process.Dispose();
 				e.Result = "";
 				//エラーメッセージを受け取る。
-				//フリーズする事あり。
 				if (stdInput != "")
 				{
 					//計算異常終了
@@ -105,7 +104,8 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 
 		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			string mes = e.Result.ToString();
+			//ソルバを起動できなかった場合はその理由を伝える
+			string mes = e.Error != null ? e.Error.Message : e.Result.ToString();
 			if (mes == "")
 			{
 				ErrorMessage eM = md.AddData(path);

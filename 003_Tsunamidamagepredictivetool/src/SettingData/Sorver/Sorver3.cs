@@ -37,8 +37,11 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
             // ファイルを作る
             ret = md.CreateSorverFile(path, 1);
 
-            // ソルバを始動する
-            ret = StartSorver();
+            // ファイルができたらソルバを始動する
+            if (ret == null)
+            {
+                ret = StartSorver();
+            }
 
             return ret;
         }
@@ -139,15 +142,14 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
             p.Start();
 
             string errorString = "";
+            // Standard error is read to its end before waiting for the exit, so a solver that
+            // writes more than the pipe buffer holds is never left blocked on the write.
+            errorString = p.StandardError.ReadToEnd();
             do
             {
                 // 少し休憩
                 System.Threading.Thread.Sleep(10);
             }while (!p.HasExited);
-            // Standard error is read only after the process has exited. If the solver writes more
-            // than the pipe buffer holds, it can block on the write and never exit, so this loop
-            // would keep waiting.
-            errorString = p.StandardError.ReadToEnd();
             p.Close();
             p.Dispose();
 
@@ -167,9 +169,9 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
         /// <param name="e"></param>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is never null here because DoWork always sets it to a string. If DoWork
-            // throws, though, reading Result throws again on this thread.
-            string errorString = e.Result.ToString();
+            // DoWork sets Result to a string unless it throws; then its exception is the error,
+            // since reading Result would throw again on this thread.
+            string errorString = e.Error != null ? e.Error.Message : e.Result.ToString();
 
             if (errorString == "")
             {
