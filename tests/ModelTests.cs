@@ -49,6 +49,7 @@ namespace Tests
 			File.WriteAllLines(path, new[] { "", "", "T-1", "1000", "10", "660", "0.8", "500", "3", "2", "9.8", "1.025", "0.5" });
 			ManagementData md = new ManagementData();
 			Assert.NotNull(md.AddData(path));
+			Assert.NotNull(md.AddData(path + ".missing"));
 			Assert.Equal(0, md.Status);
 
 			File.AppendAllLines(path, new[] { "0.369", "1.068", "1.034", "515.617", "2447.301", "1.871", "2.068", "1066.350", "4580.000" });

@@ -489,10 +489,11 @@ namespace Tsunami_damage_predictive_tool.MainData
         public ErrorMessage AddData(string str)
         {
             ErrorMessage error = null;
-            StreamReader sr = new StreamReader(str);
+            StreamReader sr = null;
 
             try
             {
+                sr = new StreamReader(str);
                 // The result file is read by position. The first 13 lines are skipped, and the
                 // next nine lines must appear in exactly the order of the SetText calls below.
                 // Changing the solver's output layout means changing this count and this order.
@@ -502,7 +503,8 @@ namespace Tsunami_damage_predictive_tool.MainData
                 }
                 
                 // ReadLine returns null at end of file, so a short result file throws here. That
-                // exception is caught below and reported as a retrieval failure.
+                // exception, like a missing file, is caught below and reported as a retrieval
+                // failure.
                 SetText(Namekey.Fr, sr.ReadLine().Trim());
                 SetText(Namekey.TankLevel, sr.ReadLine().Trim());
                 SetText(Namekey.TankPerpendicular, sr.ReadLine().Trim());
@@ -514,7 +516,7 @@ namespace Tsunami_damage_predictive_tool.MainData
                 SetText(Namekey.PerpendicularLoad, sr.ReadLine().Trim());
 
                 // Status 1 means results are shown. It is set only when all nine lines were read,
-                // but ChangeFlag is still cleared below even if reading failed.
+                // and only then is ChangeFlag cleared below.
                 Status = 1;
             }
             catch
@@ -522,11 +524,14 @@ namespace Tsunami_damage_predictive_tool.MainData
                 error = new ErrorMessage(ErrorMessage.MType.Error, "大変申し訳ありません。\u3000情報の取得に失敗しました。");
             }
 
-            sr.Close();
+            if (sr != null)
+            {
+                sr.Close();
+            }
 
             // SetText above sets ChangeFlag for each changed result. It is reset here so that
             // importing results alone does not count as an unsaved edit.
-            ChangeFlag = false;
+            if (error == null) ChangeFlag = false;
             return error;
         }
 
@@ -736,8 +741,10 @@ namespace Tsunami_damage_predictive_tool.MainData
             }
             catch (Exception exe)
             {
-                // The writer is not closed on this path, so the file handle stays open until the
-                // writer is finalized.
+                if (fileWriter != null)
+                {
+                    fileWriter.Close();
+                }
                 return new ErrorMessage(ErrorMessage.MType.Error, path + @"に書き込みができませんでした。" + "\n" + exe);
             }
             if (fileWriter != null)
