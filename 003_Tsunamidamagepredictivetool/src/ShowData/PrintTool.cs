@@ -49,9 +49,16 @@ namespace Tsunami_damage_predictive_tool.ShowData
             PrintDocument pd = new PrintDocument();
             pd.PrintPage += new PrintPageEventHandler
                 (PrintDocument1_PrintPage);
-            // Print raises PrintPage before it returns, so the bitmap can be disposed right after.
-            pd.Print();
-            memoryImage.Dispose();
+            // Print raises PrintPage before it returns, so the bitmap can be disposed right after,
+            // and also when printing fails.
+            try
+            {
+                pd.Print();
+            }
+            finally
+            {
+                memoryImage.Dispose();
+            }
         }
 
         /// <summary>
