@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// 001_Data2D と 002_HashList の例題と規則
+	/// Data2D と HashList の例題と規則
 	/// </summary>
 	public class LibraryTests
 	{
