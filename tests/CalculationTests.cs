@@ -8,7 +8,7 @@ using Namekey = Tsunami_damage_predictive_tool.MainData.ManagementData.Namekey;
 namespace Tests
 {
 	/// <summary>
-	/// 計算実行 (Sorver1 と stubs のソルバ・cmd.exe を通す)
+	/// 計算実行 (Solver1 と stubs のソルバ・cmd.exe を通す)
 	/// </summary>
 	public class CalculationTests
 	{

@@ -107,17 +107,17 @@ namespace Tsunami_damage_predictive_tool
             md_.Save(StringList.DEFALUTFILE);
 		}
 
-		public void StartSorver()
+		public void StartSolver()
 		{
-			this.UCexecution.StartSorver();
+			this.UCexecution.StartSolver();
 		}
-		public void EndSorver()
+		public void EndSolver()
 		{
-			this.UCexecution.EndSorver();
+			this.UCexecution.EndSolver();
 		}
-		public bool KillSorver()
+		public bool KillSolver()
 		{
-			return this.ucOutput1.KillSorver();
+			return this.ucOutput1.KillSolver();
 		}
 	}
 }

@@ -1,5 +1,5 @@
 using Tsunami_damage_predictive_tool.MainData;
-using Tsunami_damage_predictive_tool.SettingData.Sorver;
+using Tsunami_damage_predictive_tool.SettingData.Solver;
 
 namespace Tsunami_damage_predictive_tool.FileTool
 {

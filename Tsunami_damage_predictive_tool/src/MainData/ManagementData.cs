@@ -259,7 +259,7 @@ namespace Tsunami_damage_predictive_tool.MainData
             try
             {
                 // Files are written and read as Shift-JIS. The same encoding is used in Read and
-                // CreateSorverFile, and it must stay the same across all three.
+                // CreateSolverFile, and it must stay the same across all three.
                 sw = new StreamWriter(path, false, Encoding.GetEncoding("shift-jis")); //Shift-JIS
                 sw.Write(SaveToString());
                 // ChangeFlag is cleared before the writer is closed. A failure that happens only
@@ -614,7 +614,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="path"></param>
         /// <param name="outType"></param>
         /// <returns></returns>
-        public ErrorMessage CreateSorverFile(string path, int outType)
+        public ErrorMessage CreateSolverFile(string path, int outType)
         {
             // Values are read through the interface, so the same accessors used by callers produce
             // the written text.

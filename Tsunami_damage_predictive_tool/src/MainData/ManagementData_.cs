@@ -131,7 +131,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="path">パス</param>
         /// <param name="outType">出力形式</param>
         /// <returns>ファイルが無事出力されたのか</returns>
-        ErrorMessage CreateSorverFile(string path, int outType);
+        ErrorMessage CreateSolverFile(string path, int outType);
 
         /// <summary>
         /// クローンを作成して返す

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool.MainData;
-using Tsunami_damage_predictive_tool.SettingData.Sorver;
+using Tsunami_damage_predictive_tool.SettingData.Solver;
 
 namespace Tsunami_damage_predictive_tool.SettingData
 {
@@ -9,7 +9,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 	/// </summary>
 	public partial class UCExecution : UserControl
 	{
-		private readonly Sorver1 sorver1 = new Sorver1();
+		private readonly Solver1 solver1 = new Solver1();
 
 		public ManagementMessage MessageOutput { get; set; }
 		public ManagementData_ ManagementData { get; set; }
@@ -18,23 +18,23 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		public UCExecution()
 		{
 			InitializeComponent();
-			sorver1.End += new Sorver1.end_(Sorver1_End);
+			solver1.End += new Solver1.end_(Solver1_End);
 		}
 
 		private void buttonExecution_Click(object sender, System.EventArgs e)
 		{
-			form1.StartSorver();
+			form1.StartSolver();
 		}
 
-		private void Sorver1_End()
+		private void Solver1_End()
 		{
-			form1.EndSorver();
+			form1.EndSolver();
 		}
 
 		/// <summary>
 		/// 入力にエラーがなければソルバを始動する
 		/// </summary>
-		public void StartSorver()
+		public void StartSolver()
 		{
 			ErrorMessage eM = ManagementData.IsError();
 			if (eM != null)
@@ -43,7 +43,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 				return;
 			}
 			buttonExecution.Enabled = false;
-			eM = sorver1.SorverStart(ManagementData);
+			eM = solver1.SolverStart(ManagementData);
 			if (eM != null)
 			{
 				MessageOutput.OnetimeMessage(eM.message);
@@ -54,7 +54,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		/// <summary>
 		/// 計算が終わったら結果を表示する
 		/// </summary>
-		public void EndSorver()
+		public void EndSolver()
 		{
 			buttonExecution.Enabled = true;
 			form1.SetOutputData(ManagementData.Clorn());

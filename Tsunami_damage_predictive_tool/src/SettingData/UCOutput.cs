@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool.MainData;
-using Tsunami_damage_predictive_tool.SettingData.Sorver;
+using Tsunami_damage_predictive_tool.SettingData.Solver;
 using Tsunami_damage_predictive_tool.ShowData;
 
 namespace Tsunami_damage_predictive_tool.SettingData
@@ -10,10 +10,10 @@ namespace Tsunami_damage_predictive_tool.SettingData
 	/// </summary>
 	public partial class UCOutput : UserControl
 	{
-		private readonly Sorver2 sorver2 = new Sorver2();
-		private readonly Sorver3 sorver3 = new Sorver3();
+		private readonly Solver2 solver2 = new Solver2();
+		private readonly Solver3 solver3 = new Solver3();
 		//ソルバとの受け渡しファイル
-		private readonly string path = Sorver.FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
+		private readonly string path = Solver.FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 		//結果出力の保存先
 		private string savePath;
 
@@ -24,13 +24,13 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		public UCOutput()
 		{
 			InitializeComponent();
-			sorver2.End += new Sorver2.end_(Sorver2_End);
-			sorver3.End += new Sorver3.end_(Sorver3_End);
+			solver2.End += new Solver2.end_(Solver2_End);
+			solver3.End += new Solver3.end_(Solver3_End);
 		}
 
 		private void buttonChart_Click(object sender, System.EventArgs e)
 		{
-			ErrorMessage eM = sorver3.SorverStart(ManagementData);
+			ErrorMessage eM = solver3.SolverStart(ManagementData);
 			if (eM != null)
 			{
 				MessageOutput.OnetimeMessage(eM.message);
@@ -40,7 +40,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		/// <summary>
 		/// グラフ用ファイルができたらグラフの画面を開く
 		/// </summary>
-		private void Sorver3_End()
+		private void Solver3_End()
 		{
 			Form form = new Form();
 			form.Text = "グラフ表示";
@@ -57,7 +57,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 			if (form1.SaveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				savePath = form1.SaveFileDialog.FileName;
-				ErrorMessage eM = sorver2.SorverStart(ManagementData);
+				ErrorMessage eM = solver2.SolverStart(ManagementData);
 				if (eM != null)
 				{
 					MessageOutput.OnetimeMessage(eM.message);
@@ -68,9 +68,9 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		/// <summary>
 		/// 結果ファイルができたら保存先へコピーする
 		/// </summary>
-		private void Sorver2_End()
+		private void Solver2_End()
 		{
-			Sorver.FileTool.Copy(path, savePath, true);
+			Solver.FileTool.Copy(path, savePath, true);
 		}
 
 		private void buttonPrint_Click(object sender, System.EventArgs e)
@@ -82,10 +82,10 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		/// 実行中のソルバを強制終了する
 		/// </summary>
 		/// <returns>強制終了したソルバがあったか</returns>
-		public bool KillSorver()
+		public bool KillSolver()
 		{
-			bool ret = sorver2.KillSorver();
-			return sorver3.KillSorver() || ret;
+			bool ret = solver2.KillSolver();
+			return solver3.KillSolver() || ret;
 		}
 	}
 }

@@ -6,17 +6,17 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool.MainData;
 
-namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+namespace Tsunami_damage_predictive_tool.SettingData.Solver
 {
     /// <summary>
     /// Runs the solver as a background process, raises End when it finishes with nothing on
     /// standard error, and otherwise shows that error output in a message box.
     /// </summary>
-    class Sorver3
+    class Solver3
     {
 
         // ソルバの名前
-        private readonly String SORVERNAME = "Solver3";
+        private readonly String SOLVERNAME = "Solver3";
         // ソルバへの入力ファイル
         private readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 
@@ -30,23 +30,23 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
         /// </summary>
         /// <param name="md"></param>
         /// <returns></returns>
-        public ErrorMessage SorverStart(ManagementData_ md)
+        public ErrorMessage SolverStart(ManagementData_ md)
         {
             ErrorMessage ret;
 
             // ファイルを作る
-            ret = md.CreateSorverFile(path, 1);
+            ret = md.CreateSolverFile(path, 1);
 
             // ファイルができたらソルバを始動する
             if (ret == null)
             {
-                ret = StartSorver();
+                ret = StartSolver();
             }
 
             return ret;
         }
 
-        private ErrorMessage CreateSorverFile(ManagementData_ md, string path)
+        private ErrorMessage CreateSolverFile(ManagementData_ md, string path)
         {
             StreamWriter sw;
             try
@@ -95,7 +95,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
         /// ファイルができてるかどうか確認しながらソルバを動かす
         /// </summary>
         /// <returns></returns>
-        private ErrorMessage StartSorver()
+        private ErrorMessage StartSolver()
         {
             ErrorMessage ret;
 
@@ -127,7 +127,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
             // directory set above. The process waited on is cmd.exe, not the solver itself.
             psInfo.FileName = "cmd.exe";
             // ソルバを実行するコマンド
-            psInfo.Arguments = "/c " + SORVERNAME + ".exe";
+            psInfo.Arguments = "/c " + SOLVERNAME + ".exe";
             psInfo.RedirectStandardOutput = false;
             psInfo.RedirectStandardError = true;
 
@@ -188,7 +188,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
         /// ソルバを強制終了する
         /// </summary>
         /// <returns></returns>
-        public bool KillSorver()
+        public bool KillSolver()
         {
             // 親プロセス場終わるための関数なのでソルバが立ち上がっていなくても殺せる
             // ソルバが立ち上がっているかどうかの確認は他のところでしてほしい
@@ -198,7 +198,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 
             // Matches every process named Solver3, including ones not started by this instance.
             // Returns false only when none were found.
-            Process[] ps = System.Diagnostics.Process.GetProcessesByName(SORVERNAME);
+            Process[] ps = System.Diagnostics.Process.GetProcessesByName(SOLVERNAME);
             for (int i = 0; i < ps.Length; i++)
             {
                 Console.WriteLine("process is killed:" + ps[i].ToString());

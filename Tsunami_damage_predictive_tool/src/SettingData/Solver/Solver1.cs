@@ -4,23 +4,23 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool.MainData;
 
-namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+namespace Tsunami_damage_predictive_tool.SettingData.Solver
 {
-	class Sorver1
+	class Solver1
 	{
 		public delegate void end_();
 		public event end_ End = null;
-		readonly string SORVERNAME = "Solver1";
+		readonly string SOLVERNAME = "Solver1";
 		ManagementData_ md;
 		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 
-		public ErrorMessage SorverStart(ManagementData_ md)
+		public ErrorMessage SolverStart(ManagementData_ md)
 		{
 			ErrorMessage eM;
-			eM = md.CreateSorverFile(path, 0);
+			eM = md.CreateSolverFile(path, 0);
 			if (eM == null)
 			{
-				eM = StartSorver(md);
+				eM = StartSolver(md);
 			}
 			return eM;
 		}
@@ -31,7 +31,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 		/// </summary>
 		/// <param name="md">プロジェクトデータ</param>
 		/// <returns>エラーの際のエラーメッセージ</returns>
-		ErrorMessage StartSorver(ManagementData_ md)
+		ErrorMessage StartSolver(ManagementData_ md)
 		{
 			this.md = md;
 			BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -57,7 +57,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 			//起動するアプリケーション
 			startInfo.FileName = "cmd.exe";
 			//起動時の引数
-			startInfo.Arguments = "/c " + SORVERNAME + ".exe";
+			startInfo.Arguments = "/c " + SOLVERNAME + ".exe";
 			//リダイレクト
 			startInfo.RedirectStandardOutput = false;
 			//エラーストリームのリダイレクト
@@ -125,11 +125,11 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 
 		}
 
-		public bool KillSorver()
+		public bool KillSolver()
 		{
 			bool ret = false;
 
-			Process[] ps = Process.GetProcessesByName(SORVERNAME);
+			Process[] ps = Process.GetProcessesByName(SOLVERNAME);
 			for (var i = 0; i < ps.Length; i++)
 			{
 #if DEBUG

@@ -6,19 +6,19 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Tsunami_damage_predictive_tool.MainData;
 
-namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+namespace Tsunami_damage_predictive_tool.SettingData.Solver
 {
-	class Sorver2
+	class Solver2
 	{
 		public delegate void end_();
 		public event end_ End = null;
-		public ErrorMessage SorverStart(ManagementData_ md)
+		public ErrorMessage SolverStart(ManagementData_ md)
 		{
 			ErrorMessage eM;
-			eM = md.CreateSorverFile(path, 1);
+			eM = md.CreateSolverFile(path, 1);
 			if (eM == null)
 			{
-				eM = StartSorver();
+				eM = StartSolver();
 			}
 			return eM;
 		}
@@ -29,7 +29,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 		/// <param name="md">プロジェクトデータ</param>
 		/// <param name="path">出力先</param>
 		/// <returns>エラーの際のエラーメッセージ</returns>
-		private ErrorMessage CreateSorverFile(ManagementData_ md, string path)
+		private ErrorMessage CreateSolverFile(ManagementData_ md, string path)
 		{
 			StreamWriter sw = null;
 			try
@@ -74,7 +74,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 		///一時作業フォルダ内のソルバを実行する。
 		/// </summary>
 		/// <returns>エラーの際のエラーメッセージ</returns>
-		ErrorMessage StartSorver()
+		ErrorMessage StartSolver()
 		{
 			BackgroundWorker backgroundWorker = new BackgroundWorker();
 
@@ -99,7 +99,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 			//起動するアプリケーション
 			startInfo.FileName = "cmd.exe";
 			//起動時の引数
-			startInfo.Arguments = "/c " + SORVERNAME + ".exe";
+			startInfo.Arguments = "/c " + SOLVERNAME + ".exe";
 			//リダイレクト
 			startInfo.RedirectStandardOutput = false;
 			//エラーストリームのリダイレクト
@@ -165,11 +165,11 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 		/// 実行中のソルバを強制終了する。
 		/// </summary>
 		/// <returns>プロセス実行の成否</returns>
-		public bool KillSorver()
+		public bool KillSolver()
 		{
 			bool ret = false;
 
-			Process[] ps = Process.GetProcessesByName(SORVERNAME);
+			Process[] ps = Process.GetProcessesByName(SOLVERNAME);
 			for (var i = 0; i < ps.Length; i++)
 			{
 #if DEBUG
@@ -184,7 +184,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Sorver
 		}
 
 		#endregion
-		readonly string SORVERNAME = "Solver2";
+		readonly string SOLVERNAME = "Solver2";
 		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME +"."+ StringList.FILENAME_EXTENSION});
 	}
 }

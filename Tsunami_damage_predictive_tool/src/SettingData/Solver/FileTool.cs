@@ -6,7 +6,7 @@ using System.IO;
 
 #endregion
 
-namespace Tsunami_damage_predictive_tool.SettingData.Sorver
+namespace Tsunami_damage_predictive_tool.SettingData.Solver
 {
     internal class FileTool
     {
