@@ -83,11 +83,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Data2D_AWindowAndAClornShareTheData()
+		public void Data2D_AWindowAndACloneShareTheData()
 		{
 			Data2D<string> grid = Grid();
 			grid[1, 1, 2, 2][0, 0] = "w";
-			grid.Clorn()[0, 2] = "c";
+			grid.Clone()[0, 2] = "c";
 			Assert.Equal("w", grid[1, 1]);
 			Assert.Equal("c", grid[0, 2]);
 

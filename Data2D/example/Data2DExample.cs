@@ -26,9 +26,9 @@ namespace Data2D
 			Console.WriteLine("window.Columns(0): " + string.Join(" ", window.Columns(0)));
 
 			//複製は元の表とデータを共有する
-			Data2D<string> clorn = grid.Clorn();
-			clorn[0, 0] = "X";
-			Console.WriteLine("clorn[0,0] = X -> grid[0,0] = " + grid[0, 0]);
+			Data2D<string> clone = grid.Clone();
+			clone[0, 0] = "X";
+			Console.WriteLine("clone[0,0] = X -> grid[0,0] = " + grid[0, 0]);
 		}
 
 		private static void Print(string title, Data2D<string> data)

@@ -22,6 +22,6 @@ namespace Data2D
 		/// <summary>
 		/// The returned grid shares data with this one and keeps the same offsets.
 		/// </summary>
-		Data2D<T> Clorn();
+		Data2D<T> Clone();
 	}
 }

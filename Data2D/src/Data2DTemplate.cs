@@ -95,7 +95,7 @@ namespace Data2D
 			get {
 				// The clone shares column arrays, so writes that fit inside a column show through
 				// to this grid.
-				var data = (Data2DTemplate<T>)Clorn();
+				var data = (Data2DTemplate<T>)Clone();
 				data.ColumnCount = Width;
 				data.RowCount = Height;
 				data.ColumnOffset += ColumnIndex;
@@ -224,7 +224,7 @@ namespace Data2D
 		/// 複製を作成します
 		/// </summary>
 		/// <returns></returns>
-		public Data2D<T> Clorn()
+		public Data2D<T> Clone()
 		{
 			var ret = new Data2DTemplate<T>();
 			for (int i = 0; i < data_.Count; i++) {

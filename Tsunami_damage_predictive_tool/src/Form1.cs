@@ -52,7 +52,7 @@ namespace Tsunami_damage_predictive_tool
 			md_.Read(StringList.DEFALUTFILE);
 
 			//単一アイテム値の反映
-			this.SetOutputData(this.md_.Clorn());
+			this.SetOutputData(this.md_.Clone());
 
 			// Any Status other than 0 or 1 leaves the designer size, with every panel visible.
 			switch (md_.Status)

@@ -758,7 +758,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// 中身をコピーした実体を返します。
         /// </summary>
         /// <returns></returns>
-        public ManagementData_ Clorn()
+        public ManagementData_ Clone()
         {
             // The copy is built only from text, so each item re-parses its value. Listeners
             // attached to this instance are not carried over to the copy.

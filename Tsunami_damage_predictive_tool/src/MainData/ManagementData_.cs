@@ -137,7 +137,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// クローンを作成して返す
         /// </summary>
         /// <returns>クローン</returns>
-        ManagementData_ Clorn();
+        ManagementData_ Clone();
     }
 
 

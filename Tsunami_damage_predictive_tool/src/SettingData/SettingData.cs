@@ -128,9 +128,9 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		private void ShowAll()
 		{
 			ShowErrors();
-			ManagementData_ clorn = md.Clorn();
-			form1.SetOutputData(clorn);
-			form1.SetFream(clorn.Status == 1 ? Form1.FreamType.big : Form1.FreamType.small);
+			ManagementData_ clone = md.Clone();
+			form1.SetOutputData(clone);
+			form1.SetFream(clone.Status == 1 ? Form1.FreamType.big : Form1.FreamType.small);
 		}
 
 		private void SettingData_Load(object sender, EventArgs e)

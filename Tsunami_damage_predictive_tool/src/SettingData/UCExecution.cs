@@ -57,7 +57,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		public void EndSolver()
 		{
 			buttonExecution.Enabled = true;
-			form1.SetOutputData(ManagementData.Clorn());
+			form1.SetOutputData(ManagementData.Clone());
 			form1.SetFream(Form1.FreamType.big);
 		}
 	}
