@@ -69,7 +69,7 @@ namespace Tests
 			//自重の入力も自重不明も選ばれていないデータ: 自重の行がなく、ソルバは行数の不足で止まる
 			ManagementData md = new ManagementData();
 			md.SetText(Namekey.TankPrudenceInput, "False");
-			md.Save(StringList.DEFALUTFILE);
+			md.Save(StringList.DEFAULTFILE);
 			Form1 form = Ui.Start(false);
 			Ui.EnterExample(form);
 			Button execution = Ui.Find<Button>(form, "buttonExecution");

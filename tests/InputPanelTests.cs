@@ -17,7 +17,7 @@ namespace Tests
 			Ui.Box(form, "TankNumber").Text = "T-9";
 			Ui.Box(form, "PlaceOfBusinessName").Text = "事業所";
 			form.Close();
-			Assert.Contains("T-9", File.ReadAllText(StringList.DEFALUTFILE));
+			Assert.Contains("T-9", File.ReadAllText(StringList.DEFAULTFILE));
 
 			form = Ui.Start(false);
 			Assert.Equal("T-9", Ui.Box(form, "TankNumber").Text);

@@ -62,7 +62,7 @@ namespace Tests
 		{
 			Form1 form = Calculated();
 			//受け渡しファイルが開かれていて書けない
-			string file = Path.Combine(StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION);
+			string file = Path.Combine(StringList.TEMPWORKFOLDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION);
 			using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				Assert.Contains("に書き込みができませんでした。", string.Concat(Ui.Answer(() => Ui.Click(form, "buttonChart"))));

@@ -34,7 +34,7 @@ namespace Tests
 		{
 			if (fresh)
 			{
-				File.Delete(StringList.DEFALUTFILE);
+				File.Delete(StringList.DEFAULTFILE);
 			}
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			Form1 form = new Form1();

@@ -24,8 +24,8 @@ namespace Tsunami_damage_predictive_tool
 		public Form1()
 		{
 			InitializeComponent();
-            openFileDialog1.InitialDirectory = StringList.TEMPWORKFORDER;
-            saveFileDialog1.InitialDirectory = StringList.TEMPWORKFORDER;
+            openFileDialog1.InitialDirectory = StringList.TEMPWORKFOLDER;
+            saveFileDialog1.InitialDirectory = StringList.TEMPWORKFOLDER;
 			md_ = new MainData.ManagementData();
 			init();
 		}
@@ -49,7 +49,7 @@ namespace Tsunami_damage_predictive_tool
 
 					
 			//データファイル読み込み
-			md_.Read(StringList.DEFALUTFILE);
+			md_.Read(StringList.DEFAULTFILE);
 
 			//単一アイテム値の反映
 			this.SetOutputData(this.md_.Clone());
@@ -104,7 +104,7 @@ namespace Tsunami_damage_predictive_tool
 		{
             // Saves on every close. e.Cancel is never set here, so closing cannot be stopped from
             // this handler.
-            md_.Save(StringList.DEFALUTFILE);
+            md_.Save(StringList.DEFAULTFILE);
 		}
 
 		public void StartSolver()

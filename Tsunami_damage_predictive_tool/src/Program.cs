@@ -20,13 +20,13 @@ namespace Tsunami_damage_predictive_tool
 			//デバッグログ
 			System.Diagnostics.Trace.Listeners.Remove("Default");
 			//常に生成
-			File.Delete(StringList.TEMPWORKFORDER + "\\TDPT_log.txt");
-			TextWriterTraceListener listener = new TextWriterTraceListener(StringList.TEMPWORKFORDER + "\\TDPT_log.txt", "LogLE");
+			File.Delete(StringList.TEMPWORKFOLDER + "\\TDPT_log.txt");
+			TextWriterTraceListener listener = new TextWriterTraceListener(StringList.TEMPWORKFOLDER + "\\TDPT_log.txt", "LogLE");
 			Trace.Listeners.Add(listener);
 			// AutoFlush keeps the log complete even if the process ends abruptly.
 			Trace.AutoFlush = true;
 			System.Diagnostics.Trace.WriteLine(DateTime.Now + ":TDPT起動");
-			System.Diagnostics.Trace.WriteLine(DateTime.Now + ":" + StringList.TEMPWORKFORDER);
+			System.Diagnostics.Trace.WriteLine(DateTime.Now + ":" + StringList.TEMPWORKFOLDER);
 			// Must be registered before Application.Run to catch UI-thread exceptions; exceptions
 			// on other threads are not routed here.
 			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);

@@ -8,9 +8,9 @@ namespace Tsunami_damage_predictive_tool
 	public static class StringList
 	{
 		//作業フォルダ（ソルバの実行と受け渡しファイルの置き場所）: このプログラムのフォルダ
-		public static readonly string TEMPWORKFORDER = Path.GetDirectoryName(typeof(StringList).Assembly.Location);
+		public static readonly string TEMPWORKFOLDER = Path.GetDirectoryName(typeof(StringList).Assembly.Location);
 		//起動時に読み込み、終了時に保存するデータファイル
-		public static readonly string DEFALUTFILE = SettingData.Solver.FileTool.getFolderAndFile(TEMPWORKFORDER, "default.xml");
+		public static readonly string DEFAULTFILE = SettingData.Solver.FileTool.getFolderAndFile(TEMPWORKFOLDER, "default.xml");
 		//ソルバとの受け渡しファイル
 		public const string FILENAME = "TDPT";
 		public const string FILENAME_EXTENSION = "txt";

@@ -13,7 +13,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		private readonly Solver2 solver2 = new Solver2();
 		private readonly Solver3 solver3 = new Solver3();
 		//ソルバとの受け渡しファイル
-		private readonly string path = Solver.FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
+		private readonly string path = Solver.FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFOLDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 		//結果出力の保存先
 		private string savePath;
 

@@ -12,7 +12,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 		public event end_ End = null;
 		readonly string SOLVERNAME = "Solver1";
 		ManagementData_ md;
-		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
+		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFOLDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 
 		public ErrorMessage SolverStart(ManagementData_ md)
 		{
@@ -53,7 +53,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 			//インスタンスの生成
 			ProcessStartInfo startInfo = new ProcessStartInfo();
 			//フォルダの名前
-			startInfo.WorkingDirectory = StringList.TEMPWORKFORDER;
+			startInfo.WorkingDirectory = StringList.TEMPWORKFOLDER;
 			//起動するアプリケーション
 			startInfo.FileName = "cmd.exe";
 			//起動時の引数

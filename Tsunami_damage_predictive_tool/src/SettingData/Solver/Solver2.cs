@@ -95,7 +95,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 			//インスタンスの生成
 			ProcessStartInfo startInfo = new ProcessStartInfo();
 			//フォルダの名前
-			startInfo.WorkingDirectory = StringList.TEMPWORKFORDER;
+			startInfo.WorkingDirectory = StringList.TEMPWORKFOLDER;
 			//起動するアプリケーション
 			startInfo.FileName = "cmd.exe";
 			//起動時の引数
@@ -185,6 +185,6 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 
 		#endregion
 		readonly string SOLVERNAME = "Solver2";
-		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME +"."+ StringList.FILENAME_EXTENSION});
+		readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFOLDER, StringList.FILENAME +"."+ StringList.FILENAME_EXTENSION});
 	}
 }

@@ -18,7 +18,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
         // ソルバの名前
         private readonly String SOLVERNAME = "Solver3";
         // ソルバへの入力ファイル
-        private readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFORDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
+        private readonly string path = FileTool.getFolderAndFile(new string[] { StringList.TEMPWORKFOLDER, StringList.FILENAME + "." + StringList.FILENAME_EXTENSION });
 
         // 外部に通知
         public event end_ End;
@@ -121,7 +121,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
         {
             ProcessStartInfo psInfo = new ProcessStartInfo();
             // 必要な情報を設定する
-            psInfo.WorkingDirectory = StringList.TEMPWORKFORDER;
+            psInfo.WorkingDirectory = StringList.TEMPWORKFOLDER;
 
             // The solver is launched through cmd.exe /c, so it is resolved from the working
             // directory set above. The process waited on is cmd.exe, not the solver itself.
