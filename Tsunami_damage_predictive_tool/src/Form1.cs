@@ -6,7 +6,7 @@ namespace Tsunami_damage_predictive_tool
 {
 	public partial class Form1 : Form
 	{
-		public enum FreamType{small,big};
+		public enum FrameType{small,big};
 		private const int HEIGHT_SIZE1 = 492;
 		private const int HEIGHT_SIZE2 = 671;
 
@@ -58,22 +58,22 @@ namespace Tsunami_damage_predictive_tool
 			switch (md_.Status)
 			{
 			case 0:
-				SetFream(FreamType.small);
+				SetFrame(FrameType.small);
 				break;
 			case 1:
-				SetFream(FreamType.big);
+				SetFrame(FrameType.big);
 				break;
 			}
 
 		}
 
 		/*ちいさくしたり、おおきくしたり*/
-		public void SetFream(FreamType ft)
+		public void SetFrame(FrameType ft)
 		{
 			System.Diagnostics.Trace.WriteLine(DateTime.Now + ":Formサイズ変更" + this.Size.Height);//debug_
 			switch (ft)
 			{
-			case FreamType.small:
+			case FrameType.small:
 				this.MinimumSize = new Size(this.Size.Width, HEIGHT_SIZE1 );
 				this.Size = this.MinimumSize;
 				label2.Visible = false;
@@ -81,7 +81,7 @@ namespace Tsunami_damage_predictive_tool
 				showCalculationResult1.Visible = false;
 				ucOutput1.Visible = false;
 				break;
-			case FreamType.big:
+			case FrameType.big:
 				this.MinimumSize = new Size(this.Size.Width, HEIGHT_SIZE2 );
 				this.Size = this.MinimumSize;
 				label2.Visible = true;

@@ -429,7 +429,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="key"></param>
         /// <param name="str"></param>
         /// <returns></returns>
-        public ErrorMessage ChackText(Namekey key, string str, bool level)
+        public ErrorMessage CheckText(Namekey key, string str, bool level)
         {
             return menber[key].Check(str, level);
         }

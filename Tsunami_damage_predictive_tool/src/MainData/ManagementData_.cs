@@ -70,7 +70,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="key">目的のキー。ManagementData.Namekeyのものの一つを渡す</param>
         /// <param name="text"></param>
         /// <returns>結果。無事であればnull値も概要；</returns>
-        ErrorMessage ChackText(ManagementData.Namekey key, string text, bool level);
+        ErrorMessage CheckText(ManagementData.Namekey key, string text, bool level);
 
         /// <summary>
         /// エラーが発生していかを判定する

@@ -130,7 +130,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 			ShowErrors();
 			ManagementData_ clone = md.Clone();
 			form1.SetOutputData(clone);
-			form1.SetFream(clone.Status == 1 ? Form1.FreamType.big : Form1.FreamType.small);
+			form1.SetFrame(clone.Status == 1 ? Form1.FrameType.big : Form1.FrameType.small);
 		}
 
 		private void SettingData_Load(object sender, EventArgs e)

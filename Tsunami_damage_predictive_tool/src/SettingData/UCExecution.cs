@@ -58,7 +58,7 @@ namespace Tsunami_damage_predictive_tool.SettingData
 		{
 			buttonExecution.Enabled = true;
 			form1.SetOutputData(ManagementData.Clone());
-			form1.SetFream(Form1.FreamType.big);
+			form1.SetFrame(Form1.FrameType.big);
 		}
 	}
 }
