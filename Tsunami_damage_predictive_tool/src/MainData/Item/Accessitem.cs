@@ -40,27 +40,27 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
             set;
         }
 
-        bool IsOkBrank//空の状態を許可しているか
+        bool IsOkBlank//空の状態を許可しているか
         {
             get;
         }
 
         //セルのデフォルト値
-        object DefalutValue
+        object DefaultValue
         {
             get;
         }
 
         //セルのデフォルト値
-        string DefalutText
+        string DefaultText
         {
             get;
         }
 
         //現在参照している値は、登録されているものかそうでないか
-        bool IsDefalut
+        bool IsDefault
         {
-            // While this is true, Value reports DefalutValue rather than the entered value.
+            // While this is true, Value reports DefaultValue rather than the entered value.
             get;
         }
 

@@ -19,13 +19,13 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		{
 			get
 			{
-				if (!IsDefalut)
+				if (!IsDefault)
 				{
 					return value_;
 				}
 				else
 				{
-					return DefalutValue;
+					return DefaultValue;
 				}
 			}
 			protected set
@@ -43,7 +43,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override bool IsOkBrank
+		public override bool IsOkBlank
 		{
 			get
 			{
@@ -52,7 +52,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		}
 
 		//値が未指定の場合のデフォルト値を提供
-		public override object DefalutValue
+		public override object DefaultValue
 		{
 			get
 			{
@@ -62,7 +62,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override string DefalutText
+		public override string DefaultText
 		{
 			get
 			{

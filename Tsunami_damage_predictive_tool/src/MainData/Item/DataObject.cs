@@ -8,17 +8,17 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
         double value_;
         /// <summary>
-        /// When IsDefalut is set, the stored field is ignored and 0.5 is returned; the setter casts
+        /// When IsDefault is set, the stored field is ignored and 0.5 is returned; the setter casts
         /// directly, so a value that is not a boxed double throws InvalidCastException.
         /// </summary>
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.5; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return 0.5; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -31,17 +31,17 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "タンク自重不明"; } }
 
         bool value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (bool)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (bool)value; } }
 
         public override Type Type { get { return typeof(bool); } }
 
         /// <summary>
         /// A blank entry is accepted and the flag reads as false.
         /// </summary>
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return false; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return false; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -56,14 +56,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "事業所名"; } }
 
         string value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (string)value; } }
 
         public override Type Type { get { return typeof(string); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -91,18 +91,18 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "自重"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
+        public override Object DefaultValue { get { return 0.0; } }
         /// <summary>
         /// Default text is empty rather than "0", so the field starts blank and the user must type
         /// a weight, while the value still reads as 0.0.
         /// </summary>
-        public override String DefalutText { get { return string.Empty; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         public override bool Effective()
         {
@@ -134,7 +134,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "海水比重"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
@@ -142,10 +142,10 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         /// A blank entry is accepted and falls back to 1.025; no range is checked, so zero or
         /// negative values pass.
         /// </summary>
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return 1.025; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return 1.025; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -160,14 +160,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "消防本部名"; } }
 
         string value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (string)value; } }
 
         public override Type Type { get { return typeof(string); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -187,14 +187,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "許可容量"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return 0.0; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -212,14 +212,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "内容物の真液比重"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return 0.0; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -237,14 +237,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "貯蔵量"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return 0.0; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -262,14 +262,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "津波浸水深"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return 0.0; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -287,14 +287,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "津波流速"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return false; } }
+        public override bool IsOkBlank { get { return false; } }
 
-        public override Object DefalutValue { get { return 0.0; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return 0.0; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -312,14 +312,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "重力加速度"; } }
 
         double value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (double)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (double)value; } }
 
         public override Type Type { get { return typeof(double); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return 9.8; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return 9.8; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -334,14 +334,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "津波の波力"; } }
 
         string value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (string)value; } }
 
         public override Type Type { get { return typeof(string); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -354,14 +354,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "津波の浮力"; } }
 
         string value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (string)value; } }
 
         public override Type Type { get { return typeof(string); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -374,14 +374,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return "滑動安全率"; } }
 
         string value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (string)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (string)value; } }
 
         public override Type Type { get { return typeof(string); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -400,14 +400,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override string Caption { get { return caption_; } }
 
         T value_;
-        public override Object Value { get { if (!IsDefalut) return value_; else return DefalutValue; } protected set { value_ = (T)value; } }
+        public override Object Value { get { if (!IsDefault) return value_; else return DefaultValue; } protected set { value_ = (T)value; } }
 
         public override Type Type { get { return typeof(T); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return string.Empty; } }
-        public override String DefalutText { get { return DefalutValue.ToString(); } }
+        public override Object DefaultValue { get { return string.Empty; } }
+        public override String DefaultText { get { return DefaultValue.ToString(); } }
 
         protected override ErrorMessage Check(Object value)
         {
@@ -422,14 +422,14 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
     {
         public override string Caption { get { return "バージョン"; } }
 
-        public override Object Value { get { if (String.IsNullOrEmpty(Text)) return DefalutValue; else return Activator.CreateInstance(typeof(T), Text); } protected set { } }
+        public override Object Value { get { if (String.IsNullOrEmpty(Text)) return DefaultValue; else return Activator.CreateInstance(typeof(T), Text); } protected set { } }
 
         public override Type Type { get { return typeof(T); } }
 
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
-        public override Object DefalutValue { get { return null; } }
-        public override String DefalutText { get { return string.Empty; } }
+        public override Object DefaultValue { get { return null; } }
+        public override String DefaultText { get { return string.Empty; } }
 
         protected override ErrorMessage Check(Object value)
         {

@@ -19,13 +19,13 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		{
 			get
 			{
-				if (!IsDefalut)
+				if (!IsDefault)
 				{
 					return value_;
 				}
 				else
 				{
-					return DefalutValue;
+					return DefaultValue;
 				}
 			}
 			protected set
@@ -42,7 +42,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override bool IsOkBrank
+		public override bool IsOkBlank
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override object DefalutValue
+		public override object DefaultValue
 		{
 			get
 			{
@@ -58,12 +58,12 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override string DefalutText
+		public override string DefaultText
 		{
 			get
 			{
-				// Matches DefalutValue, so the empty default displays as empty text.
-				return DefalutValue.ToString();
+				// Matches DefaultValue, so the empty default displays as empty text.
+				return DefaultValue.ToString();
 			}
 		}
 

@@ -57,11 +57,11 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		/// <summary>
 		/// デフォルト値（現在値と異なるとき、保存対象となる）
 		/// </summary>
-		public abstract Object DefalutValue { get; }
+		public abstract Object DefaultValue { get; }
 		/// <summary>
 		/// 値が空白のときにエラーかどうか
 		/// </summary>
-		public abstract bool IsOkBrank { get; }
+		public abstract bool IsOkBlank { get; }
 
 		/// <summary>
 		/// 値が有効かどうかのチェックを行う共通処理
@@ -104,8 +104,8 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		}
 
 		/// <summary>
-		/// Clear runs inside the base constructor, so the derived DefalutValue, DefalutText,
-		/// Caption and IsOkBrank overrides are called before the derived constructor body; they
+		/// Clear runs inside the base constructor, so the derived DefaultValue, DefaultText,
+		/// Caption and IsOkBlank overrides are called before the derived constructor body; they
 		/// must not rely on fields set there.
 		/// </summary>
 		public Item()
@@ -139,25 +139,25 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 					IsError = Check( value,true ,out tmpe );
 					if (IsError == null || IsError.mtype != ErrorMessage.MType.Error)//エラーがなかった場合
 					{
-						// Empty or null text stores DefalutValue, never null, and marks the item
+						// Empty or null text stores DefaultValue, never null, and marks the item
 						// as default.
 						if (value == null || String.Empty.Equals(value))
-							tmpe = DefalutValue;
+							tmpe = DefaultValue;
 
 						// Null-safe comparison. ChangedValue fires only when the parsed value
 						// differs from the current Value.
 						if( ( ( Value == null ) ? ( tmpe ==null):( Value.Equals(tmpe) ) ) == false )
 						{
 							// When Effective() is false, Check skipped parsing, so tmpe is null
-							// (or DefalutValue for empty text). Value is kept, but ChangedValue
+							// (or DefaultValue for empty text). Value is kept, but ChangedValue
 							// still fires with tmpe.
 							if (Effective() == true)
 							{
 								Value = tmpe;
 								if (value == null || String.Empty.Equals(value))
-									IsDefalut = true;
+									IsDefault = true;
 								else
-									IsDefalut = false;
+									IsDefault = false;
 							}
 							if (Changed_ != null)
 								Changed_(this, tmpe);
@@ -170,15 +170,15 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		/// <summary>
 		/// デフォルト値の文字列表現（設定内容表示用）
 		/// </summary>
-		public virtual string DefalutText
+		public virtual string DefaultText
 		{
-		    get { return ( DefalutValue != null ) ? DefalutValue.ToString():String.Empty; }
+		    get { return ( DefaultValue != null ) ? DefaultValue.ToString():String.Empty; }
 		}
 
 		/// <summary>
 		/// デフォルト値かのフラグ
 		/// </summary>
-		public bool IsDefalut { get; protected set; }
+		public bool IsDefault { get; protected set; }
 
 		/// <summary>
 		/// エラーかどうかのフラグ
@@ -193,9 +193,9 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		{
 			// text_ is set directly, bypassing the Text setter, so no parsing or derived Check
 			// runs; only the blank rule is applied to the default text.
-			IsDefalut = true;
-			Value = DefalutValue;
-			text_ = DefalutText;
+			IsDefault = true;
+			Value = DefaultValue;
+			text_ = DefaultText;
 
 			if (Changed_Text != null)
 				Changed_Text(this, text_);
@@ -203,7 +203,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			if (Changed_ != null)
 				Changed_(this, Value);
 
-			IsError = CheckBrank(DefalutText);
+			IsError = CheckBlank(DefaultText);
 		}
 		
 		/// <summary>
@@ -260,17 +260,17 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		{
 			ErrorMessage bug = null;
 			// With level false the blank rule is skipped, so empty text passes here even when
-			// IsOkBrank is false.
+			// IsOkBlank is false.
 			if (level)
 			{
-				bug = CheckBrank(value);
+				bug = CheckBlank(value);
 			}
 			if (bug == null)
 			{
-				// Empty text is type-checked as if it were DefalutText.
+				// Empty text is type-checked as if it were DefaultText.
 				if ((value == null) || (value.Equals(string.Empty)))
 				{
-					value = DefalutText;
+					value = DefaultText;
 				}
 				bug = CheckType(value);
 			}
@@ -347,12 +347,12 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		/// 空白の検査を行う
 		/// </summary>
 		/// <returns></returns>
-		private ErrorMessage CheckBrank(String value)
+		private ErrorMessage CheckBlank(String value)
 		{
 			// Both null and "" count as blank.
 			if ((value == null) || (value.Equals(string.Empty)))
 			{
-				if (this.IsOkBrank == true)
+				if (this.IsOkBlank == true)
 				{
 					return null;
 				}

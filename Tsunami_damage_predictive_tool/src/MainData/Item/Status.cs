@@ -21,9 +21,9 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         {
             get
             {
-                // At default state this returns the boxed 0 from DefalutValue, not value_.
-                if(!IsDefalut) return value_;
-                else return DefalutValue;
+                // At default state this returns the boxed 0 from DefaultValue, not value_.
+                if(!IsDefault) return value_;
+                else return DefaultValue;
             }
             protected set
             {
@@ -36,10 +36,10 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override Type Type { get { return typeof(int); } }
 
         //このセルの値が空になることを許可するか
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
         //このセルのデフォルト値
-        public override object DefalutValue {
+        public override object DefaultValue {
             get
             {
                 //--初期設定
@@ -48,9 +48,9 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         }
 
         /// <summary>
-        /// This must match DefalutValue, so changing one needs the other changed too.
+        /// This must match DefaultValue, so changing one needs the other changed too.
         /// </summary>
-        public override string DefalutText { get { return 0.ToString(); } }
+        public override string DefaultText { get { return 0.ToString(); } }
 
         //値のチェック
         protected override ErrorMessage Check(object value)

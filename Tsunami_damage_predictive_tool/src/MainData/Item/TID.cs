@@ -20,8 +20,8 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
         public override object Value
         {
-            // While IsDefalut is set, the stored value is ignored and default(T) is returned.
-            get { return IsDefalut ? DefalutValue : value_; }
+            // While IsDefault is set, the stored value is ignored and default(T) is returned.
+            get { return IsDefault ? DefaultValue : value_; }
             protected set { value_ = (T)value; }
         }
 
@@ -33,17 +33,17 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         /// <summary>
         /// A blank entry is never accepted.
         /// </summary>
-        public override bool IsOkBrank
+        public override bool IsOkBlank
         {
             get { return false; }
         }
 
-        public override Object DefalutValue
+        public override Object DefaultValue
         {
             get { return default(T); }
         }
 
-        public override string DefalutText
+        public override string DefaultText
         {
             get { return ""; }
         }

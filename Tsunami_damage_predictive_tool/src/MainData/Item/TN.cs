@@ -20,13 +20,13 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		{
 			get
 			{
-				if (!IsDefalut)
+				if (!IsDefault)
 				{
 					return value_;
 				}
 				else
 				{
-					return DefalutValue;
+					return DefaultValue;
 				}
 			}
 			protected set
@@ -46,7 +46,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		/// <summary>
 		/// False, so a blank tank number is not accepted, unlike the result items.
 		/// </summary>
-		public override bool IsOkBrank
+		public override bool IsOkBlank
 		{
 			get
 			{
@@ -54,7 +54,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override object DefalutValue
+		public override object DefaultValue
 		{
 			get
 			{
@@ -62,7 +62,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 			}
 		}
 
-		public override string DefalutText
+		public override string DefaultText
 		{
 			get
 			{

@@ -23,10 +23,10 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         {
             get
             {
-                // While the cell is at its default, the stored value_ is ignored and DefalutValue
+                // While the cell is at its default, the stored value_ is ignored and DefaultValue
                 // is returned instead.
-                if(!IsDefalut) return value_;
-                else return DefalutValue;
+                if(!IsDefault) return value_;
+                else return DefaultValue;
             }
             protected set
             {
@@ -40,10 +40,10 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         public override Type Type { get { return typeof(T); } }
 
         //このセルの値が空になることを許可するか
-        public override bool IsOkBrank { get { return true; } }
+        public override bool IsOkBlank { get { return true; } }
 
         //このセルのデフォルト値
-        public override object DefalutValue {
+        public override object DefaultValue {
             get
             {
                 //--初期設定
@@ -51,7 +51,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
             }
         }
 
-        public override string DefalutText { get { return DefalutValue.ToString(); } }
+        public override string DefaultText { get { return DefaultValue.ToString(); } }
 
         //値のチェック
         protected override ErrorMessage Check(object value)
