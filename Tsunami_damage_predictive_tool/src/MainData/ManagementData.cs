@@ -47,7 +47,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <summary>
         /// 管理情報クラス
         /// </summary>
-        private Dictionary<Namekey, Item.Item> menber = new Dictionary<Namekey, Item.Item>();
+        private Dictionary<Namekey, Item.Item> member = new Dictionary<Namekey, Item.Item>();
 
         /// <summary>
         /// 入力状態　0:入力項目の入力前　1:計算結果の表示のみ　-1:入力項目の変更に伴い　要再計算
@@ -65,10 +65,10 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <returns></returns>
         public object this[Namekey key]
         {
-            get { return menber[key].Value; }
+            get { return member[key].Value; }
             // The setter stores value.ToString(), so a null value throws, and the item re-parses
             // the text. The getter returns the item's parsed value, not its text.
-            set { menber[key].Text = value.ToString(); }
+            set { member[key].Text = value.ToString(); }
         }
 
         /// <summary>
@@ -88,35 +88,35 @@ namespace Tsunami_damage_predictive_tool.MainData
             init();
             // A file without a version is treated as 1.0.0.0. Otherwise the loaded version text
             // replaces the program version that init set.
-            menber[Namekey.Version].Text = (md.Version == null) ? "1.0.0.0" : md.Version.ToString();
+            member[Namekey.Version].Text = (md.Version == null) ? "1.0.0.0" : md.Version.ToString();
 
-            menber[Namekey.FireFightingHeadquartersName].Text = md.FireFightingHeadquartersName;
-            menber[Namekey.PlaceOfBusinessName].Text = md.PlaceOfBusinessName;
-            menber[Namekey.TankNumber].Text = md.TankNumber;
-            menber[Namekey.PermissionCapacity].Text = md.PermissionCapacity;
-            menber[Namekey.TankInsideDiameter].Text = md.TankInsideDiameter;
+            member[Namekey.FireFightingHeadquartersName].Text = md.FireFightingHeadquartersName;
+            member[Namekey.PlaceOfBusinessName].Text = md.PlaceOfBusinessName;
+            member[Namekey.TankNumber].Text = md.TankNumber;
+            member[Namekey.PermissionCapacity].Text = md.PermissionCapacity;
+            member[Namekey.TankInsideDiameter].Text = md.TankInsideDiameter;
 
             // The two flags are written as bool text and parsed back by their items. NewInput,
             // ReferenceFile, SavePath and the constant items are not part of the saved data and
             // keep their defaults.
-            menber[Namekey.TankPrudenceInput].Text = md.TankPrudenceInput.ToString();
-            menber[Namekey.TankPrudence].Text = md.TankPrudence;
-            menber[Namekey.TankUnKnown].Text = md.TankUnKnown.ToString();
+            member[Namekey.TankPrudenceInput].Text = md.TankPrudenceInput.ToString();
+            member[Namekey.TankPrudence].Text = md.TankPrudence;
+            member[Namekey.TankUnKnown].Text = md.TankUnKnown.ToString();
 
-            menber[Namekey.TheRealLiquiorRatioPileOfAContent].Text = md.TheRealLiquiorRatioPileOfAContent;
-            menber[Namekey.QuantiryToBeStored].Text = md.QuantiryToBeStored;
-            menber[Namekey.TsunamiFlood].Text = md.TsunamiFlood;
-            menber[Namekey.TsunamiFlowVelocity].Text = md.TsunamiFlowVelocity;
+            member[Namekey.TheRealLiquiorRatioPileOfAContent].Text = md.TheRealLiquiorRatioPileOfAContent;
+            member[Namekey.QuantiryToBeStored].Text = md.QuantiryToBeStored;
+            member[Namekey.TsunamiFlood].Text = md.TsunamiFlood;
+            member[Namekey.TsunamiFlowVelocity].Text = md.TsunamiFlowVelocity;
 
-            menber[Namekey.Fr].Text = md.Fr;
-            menber[Namekey.TankLevel].Text = md.TankLevel;
-            menber[Namekey.TankPerpendicular].Text = md.TankPerpendicular;
-            menber[Namekey.TsunamiHorizontalForce].Text = md.TsunamiHorizontalForce;
-            menber[Namekey.FloatingSafetyRatio].Text = md.FloatingSafetyRatio;
-            menber[Namekey.TunamiPerpendicularPower].Text = md.TunamiPerpendicularPower;
-            menber[Namekey.SlideSafetyRatio].Text = md.SlideSafetyRatio;
-            menber[Namekey.LevelResistance].Text = md.LevelResistance;
-            menber[Namekey.PerpendicularLoad].Text = md.PerpendicularLoad;
+            member[Namekey.Fr].Text = md.Fr;
+            member[Namekey.TankLevel].Text = md.TankLevel;
+            member[Namekey.TankPerpendicular].Text = md.TankPerpendicular;
+            member[Namekey.TsunamiHorizontalForce].Text = md.TsunamiHorizontalForce;
+            member[Namekey.FloatingSafetyRatio].Text = md.FloatingSafetyRatio;
+            member[Namekey.TunamiPerpendicularPower].Text = md.TunamiPerpendicularPower;
+            member[Namekey.SlideSafetyRatio].Text = md.SlideSafetyRatio;
+            member[Namekey.LevelResistance].Text = md.LevelResistance;
+            member[Namekey.PerpendicularLoad].Text = md.PerpendicularLoad;
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Tsunami_damage_predictive_tool.MainData
             // Each item keeps a back reference to its owner so it can reach other items. Adding
             // the same key twice throws.
             item.ManagementData = this;
-            menber.Add(nk, item);
+            member.Add(nk, item);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         {
             item.ManagementData = this;
             item.Text = value;
-            menber.Add(nk, item);
+            member.Add(nk, item);
         }
 
 
@@ -240,7 +240,7 @@ namespace Tsunami_damage_predictive_tool.MainData
             foreach (Namekey key in Enum.GetValues(typeof(Namekey)))
             {
                 Item.Item item;
-                if (menber.TryGetValue(key, out item))
+                if (member.TryGetValue(key, out item))
                 {
                     item.Clear();
                 }
@@ -284,36 +284,36 @@ namespace Tsunami_damage_predictive_tool.MainData
         public string SaveToString()
         {
             MainData md = new MainData(); //保存用データ
-            md.Version = (Version)menber[Namekey.Version].Value;
+            md.Version = (Version)member[Namekey.Version].Value;
 
-            md.FireFightingHeadquartersName = menber[Namekey.FireFightingHeadquartersName].Text;
-            md.PlaceOfBusinessName = menber[Namekey.PlaceOfBusinessName].Text;
-            md.TankNumber = menber[Namekey.TankNumber].Text;
-            md.PermissionCapacity = menber[Namekey.PermissionCapacity].Text;
-            md.TankInsideDiameter = menber[Namekey.TankInsideDiameter].Text;
+            md.FireFightingHeadquartersName = member[Namekey.FireFightingHeadquartersName].Text;
+            md.PlaceOfBusinessName = member[Namekey.PlaceOfBusinessName].Text;
+            md.TankNumber = member[Namekey.TankNumber].Text;
+            md.PermissionCapacity = member[Namekey.PermissionCapacity].Text;
+            md.TankInsideDiameter = member[Namekey.TankInsideDiameter].Text;
 
-            md.TankPrudenceInput = (bool)menber[Namekey.TankPrudenceInput].Value;
-            md.TankPrudence = menber[Namekey.TankPrudence].Text;
-            md.TankUnKnown = (bool)menber[Namekey.TankUnKnown].Value;
+            md.TankPrudenceInput = (bool)member[Namekey.TankPrudenceInput].Value;
+            md.TankPrudence = member[Namekey.TankPrudence].Text;
+            md.TankUnKnown = (bool)member[Namekey.TankUnKnown].Value;
 
-            md.TheRealLiquiorRatioPileOfAContent = menber[Namekey.TheRealLiquiorRatioPileOfAContent].Text;
-            md.QuantiryToBeStored = menber[Namekey.QuantiryToBeStored].Text;
-            md.TsunamiFlood = menber[Namekey.TsunamiFlood].Text;
-            md.TsunamiFlowVelocity = menber[Namekey.TsunamiFlowVelocity].Text;
+            md.TheRealLiquiorRatioPileOfAContent = member[Namekey.TheRealLiquiorRatioPileOfAContent].Text;
+            md.QuantiryToBeStored = member[Namekey.QuantiryToBeStored].Text;
+            md.TsunamiFlood = member[Namekey.TsunamiFlood].Text;
+            md.TsunamiFlowVelocity = member[Namekey.TsunamiFlowVelocity].Text;
 
             // Results are saved only when no input has changed since they were produced. Otherwise
             // they are left out, so stale results cannot be reloaded next to edited inputs.
             if (!ChangeFlag)
             {
-                md.Fr = menber[Namekey.Fr].Text;
-                md.TankLevel = menber[Namekey.TankLevel].Text;
-                md.TankPerpendicular = menber[Namekey.TankPerpendicular].Text;
-                md.TsunamiHorizontalForce = menber[Namekey.TsunamiHorizontalForce].Text;
-                md.FloatingSafetyRatio = menber[Namekey.FloatingSafetyRatio].Text;
-                md.TunamiPerpendicularPower = menber[Namekey.TunamiPerpendicularPower].Text;
-                md.SlideSafetyRatio = menber[Namekey.SlideSafetyRatio].Text;
-                md.LevelResistance = menber[Namekey.LevelResistance].Text;
-                md.PerpendicularLoad = menber[Namekey.PerpendicularLoad].Text;
+                md.Fr = member[Namekey.Fr].Text;
+                md.TankLevel = member[Namekey.TankLevel].Text;
+                md.TankPerpendicular = member[Namekey.TankPerpendicular].Text;
+                md.TsunamiHorizontalForce = member[Namekey.TsunamiHorizontalForce].Text;
+                md.FloatingSafetyRatio = member[Namekey.FloatingSafetyRatio].Text;
+                md.TunamiPerpendicularPower = member[Namekey.TunamiPerpendicularPower].Text;
+                md.SlideSafetyRatio = member[Namekey.SlideSafetyRatio].Text;
+                md.LevelResistance = member[Namekey.LevelResistance].Text;
+                md.PerpendicularLoad = member[Namekey.PerpendicularLoad].Text;
             }
 
             return XmlSerializerTool.xmlSerialize(md);
@@ -373,9 +373,9 @@ namespace Tsunami_damage_predictive_tool.MainData
                 foreach (Namekey key in Enum.GetValues(typeof(Namekey)))
                 {
                     Item.Item i;
-                    if (mt.menber.TryGetValue(key, out i))
+                    if (mt.member.TryGetValue(key, out i))
                     {
-                        menber[key].Text = i.Text;
+                        member[key].Text = i.Text;
                         if (i.Text != null && !i.Text.Equals(string.Empty))
                         {
                             if (Status < GetNeedType(key))
@@ -402,7 +402,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <returns></returns>
         public string GetCaption(Namekey key)
         {
-            return menber[key].Caption;
+            return member[key].Caption;
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <returns></returns>
         public string GetText(Namekey key)
         {
-            return menber[key].Text;
+            return member[key].Text;
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <returns></returns>
         public object GetValue(Namekey key)
         {
-            return menber[key].Value;
+            return member[key].Value;
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <returns></returns>
         public ErrorMessage CheckText(Namekey key, string str, bool level)
         {
-            return menber[key].Check(str, level);
+            return member[key].Check(str, level);
         }
 
         /// <summary>
@@ -445,14 +445,14 @@ namespace Tsunami_damage_predictive_tool.MainData
             // Changing the save path does not count as a data change, so picking a new location
             // does not mark the document dirty. Setting the same text again also leaves the flag
             // unchanged.
-            if (menber[key].Text != str && !Equals(key, Namekey.SavePath))
+            if (member[key].Text != str && !Equals(key, Namekey.SavePath))
             {
                 this.ChangeFlag = true;
             }
 
-            menber[key].Text = str;
+            member[key].Text = str;
 
-            return menber[key].IsError;
+            return member[key].IsError;
         }
 
         /// <summary>
@@ -468,9 +468,9 @@ namespace Tsunami_damage_predictive_tool.MainData
                 // themselves effective, are checked. Result fields are therefore validated only
                 // once results exist, when Status is 1. Warnings are ignored and only Error
                 // messages are collected.
-                if (GetNeedType(key) <= Status && menber[key].Effective())
+                if (GetNeedType(key) <= Status && member[key].Effective())
                 {
-                    ErrorMessage em = menber[key].IsError;
+                    ErrorMessage em = member[key].IsError;
                     if (em != null && em.mtype == ErrorMessage.MType.Error)
                     {
                         sb.AppendLine(em.message);
@@ -560,7 +560,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         public void ValueAddListener(Namekey key, RadioButton obj)
         {
             RadioButtonListener rbl = new RadioButtonListener(obj);
-            menber[key].ChangedValue += new Item.Item.ChangedValue_(rbl.ChangedValue);
+            member[key].ChangedValue += new Item.Item.ChangedValue_(rbl.ChangedValue);
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         public void ValueAddListener(Namekey key, TextBox obj)
         {
             TextBoxListener rbl = new TextBoxListener(obj);
-            menber[key].ChangedValue += new Item.Item.ChangedValue_(rbl.ChangedValue);
+            member[key].ChangedValue += new Item.Item.ChangedValue_(rbl.ChangedValue);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="listener"></param>
         public void ValueAddListener(Namekey key, Item.Item.ChangedValue_ listener)
         {
-            menber[key].ChangedValue += listener;
+            member[key].ChangedValue += listener;
         }
 
         /// <summary>
@@ -605,7 +605,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         public void TextAddListener(Namekey key, TextBox obj)
         {
             TextBoxListener rbl = new TextBoxListener(obj);
-            menber[key].ChangedText += new Item.Item.ChangedText_(rbl.ChangedValue);
+            member[key].ChangedText += new Item.Item.ChangedText_(rbl.ChangedValue);
         }
         
         /// <summary>
@@ -766,9 +766,9 @@ namespace Tsunami_damage_predictive_tool.MainData
             foreach (Namekey key in Enum.GetValues(typeof(Namekey)))
             {
                 Item.Item item;
-                if (menber.TryGetValue(key, out item))
+                if (member.TryGetValue(key, out item))
                 {
-                    ret.menber[key].Text = item.Text;
+                    ret.member[key].Text = item.Text;
                     if (item.Text != null && !item.Text.Equals(string.Empty))
                     {
                         // Status is recomputed the same way as in ReadFromString, not copied from
