@@ -570,8 +570,8 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="obj"></param>
         public void ValueAddListener(Namekey key, TextBox obj)
         {
-            TextBoxListener rbl = new TextBoxListener(obj);
-            member[key].ChangedValue += new Item.Item.ChangedValue_(rbl.ChangedValue);
+            TextBoxListener tbl = new TextBoxListener(obj);
+            member[key].ChangedValue += new Item.Item.ChangedValue_(tbl.ChangedValue);
         }
 
         /// <summary>
@@ -604,8 +604,8 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// <param name="obj"></param>
         public void TextAddListener(Namekey key, TextBox obj)
         {
-            TextBoxListener rbl = new TextBoxListener(obj);
-            member[key].ChangedText += new Item.Item.ChangedText_(rbl.ChangedValue);
+            TextBoxListener tbl = new TextBoxListener(obj);
+            member[key].ChangedText += new Item.Item.ChangedText_(tbl.ChangedValue);
         }
         
         /// <summary>
@@ -628,12 +628,12 @@ namespace Tsunami_damage_predictive_tool.MainData
                 fileWriter = new StreamWriter(path, false, Encoding.GetEncoding("shift-jis"));
 
                 //消防本部の名称
-                object healdQuarters = mm.GetValue(ManagementData.Namekey.FireFightingHeadquartersName);
+                object headQuarters = mm.GetValue(ManagementData.Namekey.FireFightingHeadquartersName);
                 // An empty name would produce a blank line, which can throw off the line alignment
                 // on the reading side. A full-width space is written instead so the line is never
                 // empty.
-                if (Equals(string.Empty, healdQuarters))　healdQuarters = "　"; //泣き別れが発生するため
-                fileWriter.WriteLine(healdQuarters);
+                if (Equals(string.Empty, headQuarters))　headQuarters = "　"; //泣き別れが発生するため
+                fileWriter.WriteLine(headQuarters);
 
                 //危険物の製造所等の名称
                 object placeOfBusiness = mm.GetValue(ManagementData.Namekey.PlaceOfBusinessName);
@@ -811,17 +811,17 @@ namespace Tsunami_damage_predictive_tool.MainData
         /// </summary>
         private class TextBoxListener
         {
-            private readonly TextBox rb;
+            private readonly TextBox tb;
             public TextBoxListener(TextBox obj)
             {
-                rb = obj;
+                tb = obj;
             }
             public void ChangedValue(Accessitem sender, object value)
             {
                 // A null value clears the text box. The equality check keeps an unchanged value
                 // from resetting the caret position or raising TextChanged again.
-                if (!(rb.Text.Equals(value)))
-                    rb.Text = value == null ? null : value.ToString();
+                if (!(tb.Text.Equals(value)))
+                    tb.Text = value == null ? null : value.ToString();
             }
         }
     }

@@ -133,34 +133,34 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 					if( Changed_Text != null )
 					Changed_Text( this,value );
 
-					Object tmpe;
+					Object obj;
 					// A non-Error message (such as a warning) is kept in IsError but does not
 					// block the value update.
-					IsError = Check( value,true ,out tmpe );
+					IsError = Check( value,true ,out obj );
 					if (IsError == null || IsError.mtype != ErrorMessage.MType.Error)//エラーがなかった場合
 					{
 						// Empty or null text stores DefaultValue, never null, and marks the item
 						// as default.
 						if (value == null || String.Empty.Equals(value))
-							tmpe = DefaultValue;
+							obj = DefaultValue;
 
 						// Null-safe comparison. ChangedValue fires only when the parsed value
 						// differs from the current Value.
-						if( ( ( Value == null ) ? ( tmpe ==null):( Value.Equals(tmpe) ) ) == false )
+						if( ( ( Value == null ) ? ( obj ==null):( Value.Equals(obj) ) ) == false )
 						{
-							// When Effective() is false, Check skipped parsing, so tmpe is null
+							// When Effective() is false, Check skipped parsing, so obj is null
 							// (or DefaultValue for empty text). Value is kept, but ChangedValue
-							// still fires with tmpe.
+							// still fires with obj.
 							if (Effective() == true)
 							{
-								Value = tmpe;
+								Value = obj;
 								if (value == null || String.Empty.Equals(value))
 									IsDefault = true;
 								else
 									IsDefault = false;
 							}
 							if (Changed_ != null)
-								Changed_(this, tmpe);
+								Changed_(this, obj);
 						}
 					}
 				}
@@ -214,8 +214,8 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 		/// <returns>エラーメッセージ（nullはエラーなし）</returns>
 		public ErrorMessage Check(String value, bool level)
 		{
-			Object tmpe;
-			return Check(value,level,out tmpe);
+			Object obj;
+			return Check(value,level,out obj);
 		}
 		/// <summary>
 		/// Stages run in order and the first failure wins: blank and type check, conversion, then

@@ -24,10 +24,10 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
         {
             // Holds the destination file's folder, created first so File.Copy does not fail on a
             // missing path.
-            string srcDir = Path.GetDirectoryName(destFileName);
-            if (!Directory.Exists(srcDir))
+            string destDir = Path.GetDirectoryName(destFileName);
+            if (!Directory.Exists(destDir))
             {
-                Directory.CreateDirectory(srcDir);
+                Directory.CreateDirectory(destDir);
             }
             File.Copy(sourceFileName, destFileName, overwrite);
         }

@@ -113,12 +113,12 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 			process.StartInfo = startInfo;
 			//プロセス実行開始
 			process.Start();
-			string stdInput;
+			string stdError;
 			bool isDummy = false;
 			if (!isDummy)
 			{
 				//エラーメッセージ（終了を待つ前に読み切り、ソルバが書き込みで止まらないようにする）
-				stdInput = process.StandardError.ReadToEnd();
+				stdError = process.StandardError.ReadToEnd();
 				while (!process.HasExited)
 				{
 					System.Threading.Thread.Sleep(10);
@@ -128,11 +128,11 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 				process.Dispose();
 				e.Result = "";
 				//エラーメッセージを受け取る。
-				if (stdInput != "")
+				if (stdError != "")
 				{
 					//計算異常終了
 					//エラーの受け渡し
-					e.Result = stdInput;
+					e.Result = stdError;
 				}
 			}
 			else
