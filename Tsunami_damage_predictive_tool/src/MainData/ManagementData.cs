@@ -618,7 +618,7 @@ namespace Tsunami_damage_predictive_tool.MainData
         {
             // Values are read through the interface, so the same accessors used by callers produce
             // the written text.
-            ManagementData_ mm = (ManagementData_)this;
+            ManagementData_ mm = this;
 
 
             StreamWriter fileWriter = null;

@@ -45,9 +45,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
         protected override ErrorMessage Check(Object value)
         {
-            ErrorMessage e = null;
-
-            return e;
+            return null;
         }
     }
 
@@ -149,9 +147,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
         protected override ErrorMessage Check(Object value)
         {
-            ErrorMessage e = null;
-
-            return e;
+            return null;
         }
     }
 
@@ -323,9 +319,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
         protected override ErrorMessage Check(Object value)
         {
-            ErrorMessage e = null;
-
-            return e;
+            return null;
         }
     }
 

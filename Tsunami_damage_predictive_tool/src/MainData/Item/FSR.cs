@@ -69,8 +69,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 
 		protected override ErrorMessage Check(object value)
 		{
-			ErrorMessage eM = null;
-			return eM;
+			return null;
 		}
 	}
 }

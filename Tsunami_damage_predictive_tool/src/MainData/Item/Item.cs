@@ -335,7 +335,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
 				}
 				if (this.Type == typeof(String))
 				{
-					obj =(Object) value;
+					obj = value;
 					return null;
 				}
 			}

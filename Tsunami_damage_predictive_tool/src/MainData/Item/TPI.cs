@@ -56,9 +56,7 @@ namespace Tsunami_damage_predictive_tool.MainData.Item
         //値のチェック
         protected override ErrorMessage Check(object value)
         {
-            ErrorMessage error = null;
-
-            return error;
+            return null;
         }
     }
 }

@@ -97,8 +97,6 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
         /// <returns></returns>
         private ErrorMessage StartSolver()
         {
-            ErrorMessage ret;
-
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(this.bw_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bw_RunWorkerCompleted);
@@ -107,9 +105,7 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
             // Dispose does not cancel the work already queued by RunWorkerAsync, and the completed
             // handler still runs afterwards.
             worker.Dispose();
-            ret = null;
-
-            return ret;
+            return null;
         }
 
         /// <summary>
@@ -141,10 +137,9 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
             p.StartInfo = psInfo;
             p.Start();
 
-            string errorString = "";
             // Standard error is read to its end before waiting for the exit, so a solver that
             // writes more than the pipe buffer holds is never left blocked on the write.
-            errorString = p.StandardError.ReadToEnd();
+            string errorString = p.StandardError.ReadToEnd();
             do
             {
                 // 少し休憩
