@@ -70,20 +70,20 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
         /// Joins parts with the directory separator. A null or empty array returns null, and null
         /// parts count as empty. For example, ("", "dir", "sub\", "f.csv") gives "dir\sub\f.csv".
         /// </summary>
-        public static string getFolderAndFile(params string[] url)
+        public static string getFolderAndFile(params string[] parts)
         {
-            if (url == null || url.Length == 0)
+            if (parts == null || parts.Length == 0)
             {
                 return null;
             }
 
             // When an array is passed directly, its nulls are replaced in the caller's array
             // itself.
-            for (int i = 0; i < url.Length; i++)
+            for (int i = 0; i < parts.Length; i++)
             {
-                if (url[i] == null)
+                if (parts[i] == null)
                 {
-                    url[i] = string.Empty;
+                    parts[i] = string.Empty;
                 }
             }
 
@@ -91,12 +91,12 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
             // separator.
             int i1 = 1;
             StringBuilder strB = new StringBuilder();
-            strB.Append(url[0]);
-            while (i1 < url.Length)
+            strB.Append(parts[0]);
+            while (i1 < parts.Length)
             {
                 if (strB.Length == 0)
                 {
-                    strB.Append(url[i1]);
+                    strB.Append(parts[i1]);
                     ++i1;
                     continue;
                 }
@@ -105,20 +105,20 @@ namespace Tsunami_damage_predictive_tool.SettingData.Solver
 
             }
 
-            while (i1 < url.Length)
+            while (i1 < parts.Length)
             {
-                if (url[i1].Length > 0)
+                if (parts[i1].Length > 0)
                 {
                     // strB is non-empty here: if every part were empty, the first loop already
                     // used them all. A separator is added only when neither side has one.
                     char last_char = strB[strB.Length - 1];
-                    if (last_char.Equals(Path.DirectorySeparatorChar) || url[i1][0].Equals(Path.DirectorySeparatorChar))
+                    if (last_char.Equals(Path.DirectorySeparatorChar) || parts[i1][0].Equals(Path.DirectorySeparatorChar))
                     {
-                        strB.Append(url[i1]);
+                        strB.Append(parts[i1]);
                     }
                     else
                     {
-                        strB.Append(Path.DirectorySeparatorChar + url[i1]);
+                        strB.Append(Path.DirectorySeparatorChar + parts[i1]);
                     }
                 }
                 ++i1;
